@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CicleTextureUV : MonoBehaviour
+{
+	public int uvAnimationTileX;
+
+	public int uvAnimationTileY;
+
+	public float framesPerSecond;
+
+	private Vector2 size;
+
+	private int random_index;
+
+	private float time;
+
+	public CicleTextureUV()
+	{
+		this.uvAnimationTileX = 5;
+		this.uvAnimationTileY = 5;
+		this.framesPerSecond = 10f;
+	}
+
+	public void Start()
+	{
+		this.size = new Vector2(1f / (float)this.uvAnimationTileX, 1f / (float)this.uvAnimationTileY);
+	}
+
+	public void Update()
+	{
+		this.time += Time.deltaTime;
+		int num = (int)(this.time * (float)this.framesPerSecond);
+		num %= this.uvAnimationTileX * this.uvAnimationTileY;
+		int num2 = num % this.uvAnimationTileX;
+		int num3 = num / this.uvAnimationTileX;
+		Vector2 vector = new Vector2((float)num2 * this.size.x, 1f - this.size.y - (float)num3 * this.size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", vector);
+		base.renderer.material.SetTextureScale("_MainTex", this.size);
+	}
+
+	public void Main()
+	{
+	}
+}

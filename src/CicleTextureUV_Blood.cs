@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class CicleTextureUV_Blood : MonoBehaviour
+{
+	public int uvAnimationTileX;
+
+	public int uvAnimationTileY;
+
+	public int index;
+
+	public float framesPerSecond;
+
+	private Vector2 size;
+
+	private int random_index;
+
+	private float time;
+
+	private float time_destroy;
+
+	public CicleTextureUV_Blood()
+	{
+		this.uvAnimationTileX = 5;
+		this.uvAnimationTileY = 5;
+		this.framesPerSecond = 10f;
+	}
+
+	public void Start()
+	{
+		this.size = new Vector2(1f / (float)this.uvAnimationTileX, 1f / (float)this.uvAnimationTileY);
+		this.time_destroy = 1f;
+	}
+
+	public void Update()
+	{
+		if (this.index >= 21)
+		{
+			this.time_destroy -= Time.deltaTime;
+			if (this.time_destroy <= 0f)
+			{
+				if (this.index == 24)
+				{
+					UnityEngine.Object.Destroy(this.gameObject);
+				}
+				this.index++;
+				this.time_destroy = 1f;
+			}
+		}
+		else
+		{
+			this.time += Time.deltaTime;
+			this.index = (int)(this.time * (float)this.framesPerSecond);
+			this.index %= this.uvAnimationTileX * this.uvAnimationTileY;
+		}
+		int num = this.index % this.uvAnimationTileX;
+		int num2 = this.index / this.uvAnimationTileX;
+		Vector2 vector = new Vector2((float)num * this.size.x, 1f - this.size.y - (float)num2 * this.size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", vector);
+		base.renderer.material.SetTextureScale("_MainTex", this.size);
+	}
+
+	public void Main()
+	{
+	}
+}

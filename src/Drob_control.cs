@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class Drob_control : MonoBehaviour{
+	Touch_click touch_control;
+	Hit_control hit_control;
+	public Transform blood_prefab;
+	public Transform sparks_prefab;
+	private Vector3 blood_pos;
+	void Start(){
+		touch_control = (Touch_click)GameObject.Find("Ball_position").GetComponent("Touch_click");
+		hit_control = (Hit_control)GameObject.Find("ScriptControl").GetComponent("Hit_control");
+		float temp = transform.position.y + 1;
+		Vector3 vector3_temp = transform.position;
+		vector3_temp.y = temp;
+		transform.position = vector3_temp;
+	}
+	void FixedUpdate(){
+		if (renderer.isVisible)
+			transform.Translate(0,0,Time.fixedDeltaTime*2000);
+       	else{
+			int temp1 = 900;
+			Vector3 vector3_temp1 = transform.position;
+			vector3_temp1.x = temp1;
+			transform.position = vector3_temp1;
+			int temp2 = 50;
+			Vector3 vector3_temp2 = transform.position;
+			vector3_temp2.z = temp2;
+			transform.position = vector3_temp2;
+       	}
+	}
+	void OnTriggerEnter(Collider other){
+		if (other.gameObject.name == "UFO_blast_emp_atack(Clone)" || other.gameObject.name == "Ball_position" || other.gameObject.name == "Ball_Limit")
+			return;
+		hit_control.HitControl(other, 5, 10);
+		blood_pos = transform.position;
+		blood_pos.y = 50;
+		if (other.gameObject.name == "Sphere(Clone)" || other.gameObject.name == "Sphere_blast(Clone)" || other.gameObject.name == "UFO_blast(Clone)" || other.gameObject.name == "UFO_blast_emp_atack(Clone)" || other.gameObject.name == "UFO_boss(Clone)") 
+			Instantiate(sparks_prefab, blood_pos, Quaternion.Euler(0, Random.Range(-180,180),0));
+		else
+			Instantiate(blood_prefab, blood_pos, Quaternion.Euler(0, Random.Range(-180,180),0));			
+		int temp1 = 900;
+		Vector3 vector3_temp1 = transform.position;
+		vector3_temp1.x = temp1;
+		transform.position = vector3_temp1;
+		int temp2 = 50;
+		Vector3 vector3_temp2 = transform.position;
+		vector3_temp2.z = temp2;
+		transform.position = vector3_temp2;
+	}
+}

@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class NPCCicleTextureUV : MonoBehaviour
+{
+	private Game_control script_control;
+
+	private GameObject GO_ScriptControl;
+
+	public int uvAnimationTileX;
+
+	public int uvAnimationTileY;
+
+	public float framesPerSecond;
+
+	private Vector2 size;
+
+	private int random_index;
+
+	private float time;
+
+	public NPCCicleTextureUV()
+	{
+		this.uvAnimationTileX = 5;
+		this.uvAnimationTileY = 5;
+		this.framesPerSecond = 10f;
+	}
+
+	public void Start()
+	{
+		this.GO_ScriptControl = GameObject.Find("ScriptControl");
+		this.script_control = (Game_control)this.GO_ScriptControl.GetComponent("Game_control");
+		this.size = new Vector2(1f / (float)this.uvAnimationTileX, 1f / (float)this.uvAnimationTileY);
+	}
+
+	public void Update()
+	{
+		if (this.script_control.flag_freeze != 0)
+		{
+			return;
+		}
+		this.time += Time.deltaTime;
+		int num = (int)(this.time * (float)this.framesPerSecond);
+		num %= this.uvAnimationTileX * this.uvAnimationTileY;
+		int num2 = num % this.uvAnimationTileX;
+		int num3 = num / this.uvAnimationTileX;
+		Vector2 vector = new Vector2((float)num2 * this.size.x, 1f - this.size.y - (float)num3 * this.size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", vector);
+		base.renderer.material.SetTextureScale("_MainTex", this.size);
+	}
+
+	public void Main()
+	{
+	}
+}
