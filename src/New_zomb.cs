@@ -316,7 +316,7 @@ public class New_zomb: MonoBehaviour {
 						time_count_w1=0;
 					}
 				}
-				if (count_w1==max_count_w1) flag_w1=false;
+				if (count_w1==max_count_w1) flag_w1=flag_w2=flag_w3=flag_w4=flag_w5=flag_w6=flag_w7=false;
 				
 			}
 		}
@@ -338,7 +338,7 @@ public class New_zomb: MonoBehaviour {
 						
 					}
 				}
-				if (count_w1==max_count_w1) flag_w1=false;
+				if (count_w1==max_count_w1) flag_w1=flag_w2=flag_w3=flag_w4=flag_w5=flag_w6=flag_w7=false;
 				
 			}
 		}
@@ -373,7 +373,7 @@ public class New_zomb: MonoBehaviour {
 						time_count_w1=0;
 					}
 				}
-				if (count_w1>=max_count_w1) flag_w1=false;
+				if (count_w1>=max_count_w1) flag_w1=flag_w2=flag_w3=flag_w4=flag_w5=flag_w6=flag_w7=false;
 				
 			}
 		}
@@ -2635,7 +2635,7 @@ public class New_zomb: MonoBehaviour {
 			}
 		}		
 		//-------------------------------------lev 37---4
-		else if (next_level == 34) {	
+		else if (next_level == 34 || next_level == 38) {	
 			start_zomb_flag = false;
 			if (taim > 0 && flag_w1 == true) {
 				time_count_w1 += Time.deltaTime;
@@ -2782,7 +2782,7 @@ public class New_zomb: MonoBehaviour {
 			}
 		}
 		//--------------------------------lev 39-5
-		else if (next_level == 36) {	
+		else if (next_level == 36 || next_level == 39) {	
 			start_zomb_flag = false;
 			if (taim > 0 && flag_w1 == true) {
 				time_count_w1 += Time.deltaTime;
