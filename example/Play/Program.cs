@@ -77,9 +77,19 @@ public static class Host
 		return said;
 	}
 
+	/// <summary>Where an object shows on the screen, in the pixels that tap takes.</summary>
+	static string Pixel(GameObject g)
+	{
+		var camera = Camera.main.transform;
+		float k = 2 * Camera.main.orthographicSize / Screen.height;
+		Vector3 p = g.transform.position - camera.position;
+		return $" ({Screen.width / 2 + p.x / k:F0},{Screen.height / 2 - p.z / k:F0})";
+	}
+
 	static string Show()
 	{
-		var objects = Engine.Objects.Where(g => g.transform.parent == null).GroupBy(g => g.name).Select(g => g.Count() > 1 ? $"{g.Key} x{g.Count()}" : g.Key);
+		var objects = Engine.Objects.Where(g => g.transform.parent == null).GroupBy(g => g.name)
+			.Select(g => (g.Count() > 1 ? $"{g.Key} x{g.Count()}" : g.Key) + (g.Key.EndsWith("(Clone)") && g.First().collider != null ? " at" + string.Concat(g.Select(Pixel)) : ""));
 		var texts = Engine.Objects.Select(g => g.GetComponent<GUIText>()).Where(t => t != null).Select(t => $"text {t.gameObject.name}: {t.text}\n");
 		var ball = GameObject.Find("Ball_position");
 		return $"scene {Application.loadedLevelName}\n" + string.Concat(GUI.Record.Select(l => l + "\n")) + string.Concat(texts)
