@@ -7,6 +7,8 @@ using UnityEngine;
 
 public static class Host
 {
+	/// <summary>Frames run after a start or a tap so that what it brings on screen has settled (the menu's buttons slide into place).</summary>
+	const int Settle = 10;
 	const string Usage = "commands: tap X Y | drag X1 Y1 X2 Y2 | tilt X Y | key escape|menu | wait SECONDS | show";
 
 	public static void Main()
@@ -24,7 +26,7 @@ public static class Host
 		Screen.width = 800;
 		Screen.height = 480;
 		Application.LoadLevel("Menu");
-		Frames(2);
+		Frames(Settle);
 	}
 
 	/// <summary>Runs one typed command and returns what it prints.</summary>
@@ -54,13 +56,13 @@ public static class Host
 		}
 	}
 
-	/// <summary>Presses at the first point (pixels, origin top-left), releases at the second on the next frame, and runs one more frame.</summary>
+	/// <summary>Presses at the first point (pixels, origin top-left) and releases at the second on the next frame.</summary>
 	static string Drag(float x1, float y1, float x2, float y2)
 	{
 		Input.Press(x1, Screen.height - y1);
 		string said = Frames(1);
 		Input.Release(x2, Screen.height - y2);
-		return said + Frames(2);
+		return said + Frames(1) + Frames(Settle);
 	}
 
 	static string Frames(int count)
