@@ -722,7 +722,7 @@ public class GUI_Game : MonoBehaviour
 				// moves one point, plus 100 more while over 200 remain, with a delay of 0.1 after
 				// big steps and 0.01 otherwise. For example, 350 left becomes 249 with
 				// total_game_score up by 101, then 148, then single points.
-				if(taim_delay < 0)
+				if(taim_delay <= 0)
 				{
 					while(script_game_control.total_score[0] > 0)
 					{
