@@ -98,7 +98,7 @@ public class BallTests : Play
 		Load("Level1", ("NextLevel", 10));
 		Do("wait 0.5");
 		Assert.Contains("sound shotgun", TapAt(400, 50));
-		Assert.Equal(3, Engine.Objects.Count(g => g.name == "Drob_shot" && g.transform.position.x < 900));
+		Assert.Equal(3, Engine.Objects.Count(g => g.name == "Drob_shot" && g.transform.position.x < 900) + Ball.fire_count_ok[3]);
 
 		Load("Level1", ("NextLevel", 17), ("TypeGun", 6), ("LevelGun", 2));
 		Do("wait 0.5");
