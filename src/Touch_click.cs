@@ -851,6 +851,7 @@ public class Touch_click : MonoBehaviour
 				
 				fugas_count_bullet = 3;
 				time_fire_min = 0.85f;
+				i = 0;
 			}
 			
 			Destroy(other.gameObject);

@@ -120,6 +120,20 @@ public class BallTests : Play
 	}
 
 	[Fact]
+	public void APickedUpBazookaFiresAfterTheShotgun()
+	{
+		Load("Level1", ("NextLevel", 10), ("FugasUse", 1));
+		Do("wait 0.5");
+		TapAt(110, 400);
+		Spawn(Bonuses.fugas_prefab, 110, 50);
+		Do("wait 1");
+		Assert.Equal(4, Ball.type_gun);
+		TapAt(400, 50);
+		Assert.Equal(1, Ball.fire_all_count[4]);
+		Assert.InRange(GameObject.Find("Fugas_shot").transform.position.x, 150, 400);
+	}
+
+	[Fact]
 	public void WeaponUpgradesFollowTheirTables()
 	{
 		Load("Level1", ("NextLevel", 1), ("TypeGun", 4), ("LevelGun", 3));
