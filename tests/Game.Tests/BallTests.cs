@@ -122,7 +122,7 @@ public class BallTests : Play
 	[Fact]
 	public void APickedUpBazookaFiresAfterTheShotgun()
 	{
-		Load("Level1", ("NextLevel", 10), ("FugasUse", 1));
+		Load("Level1", ("NextLevel", 1), ("TypeGun", 3));
 		Do("wait 0.5");
 		TapAt(110, 400);
 		Spawn(Bonuses.fugas_prefab, 110, 50);

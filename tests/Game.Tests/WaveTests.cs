@@ -9,7 +9,7 @@ public class WaveTests : Play
 	{
 		Load("Level1", ("NextLevel", 10), ("Bonus1", 1), ("Bonus3", 1), ("TotalXP", 3500), ("TempXP", 70));
 		Assert.Equal((4, 1, 8, 3), (Game.Level, Game.Wave, Game.turbo_count, Game.ball_level));
-		Assert.Equal(70, Game.total_score[0]);
+		Assert.Equal(70, Game.total_score[0] - 5 * (Game.zomb_crushed + Game.zomb_killed));
 		Assert.Equal("textureLevel4", Find<Renderer>("Base").material.mainTexture.name);
 		Assert.Equal(1, PlayerPrefs.GetInt("DrobUse"));
 		Assert.Equal(3, Ball.type_gun);
