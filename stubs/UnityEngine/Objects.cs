@@ -24,13 +24,13 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>(), scales = new Dictionary<string, Vector2>();
+		Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>(), scales = new Dictionary<string, Vector2>();
 		public Texture mainTexture { get; set; }
 		public void SetTextureOffset(string property, Vector2 offset) => offsets[property] = offset;
 		public void SetTextureScale(string property, Vector2 scale) => scales[property] = scale;
 		public Vector2 GetTextureOffset(string property) => offsets.TryGetValue(property, out var v) ? v : new Vector2(0, 0);
 		public Vector2 GetTextureScale(string property) => scales.TryGetValue(property, out var v) ? v : new Vector2(1, 1);
-		internal Material Copy() { var m = (Material)MemberwiseClone(); return m; }
+		internal Material Copy() => new Material { name = name, mainTexture = mainTexture, offsets = new Dictionary<string, Vector2>(offsets), scales = new Dictionary<string, Vector2>(scales) };
 	}
 
 	public class GameObject : Object
