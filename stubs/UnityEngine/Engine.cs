@@ -26,11 +26,11 @@ namespace UnityEngine
 		/// <summary>Takes an object and its children out of the scene so that it serves as a prefab.</summary>
 		public static GameObject MakePrefab(GameObject go)
 		{
-			foreach (var t in Tree(go.transform)) { objects.Remove(t.gameObject); t.gameObject.inScene = false; }
+			foreach (var t in Tree(go.transform)) objects.Remove(t.gameObject);
 			return go;
 		}
 
-		internal static void Join(GameObject go) { go.inScene = true; objects.Add(go); }
+		internal static void Join(GameObject go) => objects.Add(go);
 		internal static void Event(string text) => Events.Add(text);
 		internal static void LoadLevel(string name) => levelToLoad = name;
 
@@ -50,12 +50,13 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name, true);
+			var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name);
 			map[source] = copy;
-			foreach (var c in source.components)
+			map[source.transform] = copy.transform;
+			foreach (var c in source.components.Skip(1))
 				map[c] = copy.Add((Component)Activator.CreateInstance(c.GetType()));
+			if (parent != null) copy.transform.parent = parent;
 			copy.transform.CopyPose(source.transform);
-			if (parent != null) { copy.transform.parent = parent; copy.transform.CopyPose(source.transform); }
 			foreach (var child in source.transform.children)
 				Copy(child.gameObject, copy.transform, map);
 			return copy;

@@ -36,19 +36,13 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool inScene, destroyed;
+		internal bool destroyed;
 
 		public GameObject(string name)
 		{
 			this.name = name;
 			AddComponent<Transform>();
 			Engine.Join(this);
-		}
-
-		internal GameObject(string name, bool join)
-		{
-			this.name = name;
-			if (join) Engine.Join(this);
 		}
 
 		public Transform transform => (Transform)components[0];
