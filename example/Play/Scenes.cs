@@ -83,7 +83,7 @@ public static class Scenes
 		fire.transform.parent = burn;
 		Engine.MakePrefab(fire);
 		var sphere = Enemy<Sphere_control>("Sphere", typeof(NPCCicleTextureUV), s => { s.atack_prefab = sparks; s.dead_prefab = explosion; });
-		var sphereBlast = Enemy<Sphere_blast_control>("Sphere_blast", typeof(NPCCicleTextureUV_NoFrezee), s => { s.atack_prefab = sparks; s.dead_prefab = explosion; });
+		var sphereBlast = Enemy<Sphere_blast_control>("Sphere_blast", typeof(NPCCicleTextureUV_NoFrezee), s => s.dead_prefab = explosion);
 		var ufo = Enemy<UFO_blast_control>("UFO_blast", typeof(NPCCicleTextureUV), u => { u.atack_prefab = emp; u.dead_prefab = explosion; });
 		var boss = Enemy<UFO_boss_control>("UFO_boss", typeof(NPCCicleTextureUV_NoFrezee), u => { u.atack_prefab = emp; u.dead_prefab = explosion; });
 		boss.localScale = new Vector3(200, 200, 200);
