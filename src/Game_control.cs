@@ -182,7 +182,7 @@ public class Game_control : MonoBehaviour{
 			script_move.audio.clip = Dead;
 			script_move.audio.loop = false;
 			script_move.audio.Play();
-			taim_dead -= Time.deltaTime;
+			taim_dead = 0;
 		}
 		if (flag_game_taim == 1){
 			taim_game_taim -= Time.deltaTime;

@@ -46,7 +46,7 @@ public static class Host
 				return "";
 			case "key" when words.Length == 2 && (words[1] == "escape" || words[1] == "menu"):
 				Input.Key(words[1]);
-				return Frames(1);
+				return Frames(1) + Frames(Settle);
 			case "wait" when numbers(1):
 				return Frames((int)Math.Round(n[0] / 0.02f));
 			case "show" when words.Length == 1:

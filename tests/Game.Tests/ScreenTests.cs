@@ -15,6 +15,7 @@ public class ScreenTests : Play
 		Load("Level1", ("NextLevel", 1), ("TypeGun", 1));
 		Spawn(Waves.UfoBoss, 110, 50);
 		Assert.Contains("sound Dead", Do("wait 0.1"));
+		Assert.DoesNotContain("sound Dead", Do("wait 1"));
 		Assert.True(Shows("TextureDead") && Shows("Menu"));
 		Tap("Restart");
 		Assert.Equal(("Level1", 1f, false), (Application.loadedLevelName, Time.timeScale, Game.dead));
@@ -35,8 +36,7 @@ public class ScreenTests : Play
 		Assert.Equal((false, 1f), (Game.pause, Time.timeScale));
 		Do("key escape");
 		Do("key escape");
-		Do("wait 0.1");
-		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.True(Application.loadedLevelName == "Menu" && Shows("New game"));
 	}
 
 	[Fact]
