@@ -48,7 +48,7 @@ public class Burn_control : MonoBehaviour{
 					virtual_position.z = virtual_position.z + Random.Range(-300,300);
 					relativePos = virtual_position - transform.position;
 					rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc = Random.Range(1,6) + Random.Range(0,9)/10;
+					time_to_recalc = Random.Range(1,6) + Random.Range(0,9)/10f;
 				}else
 					if (distantion > 200){
 						virtual_position = ball.transform.position;
@@ -56,7 +56,7 @@ public class Burn_control : MonoBehaviour{
 						virtual_position.z = virtual_position.z + Random.Range(-200,200);
 						relativePos = virtual_position - transform.position;
 						rotation = Quaternion.LookRotation(relativePos);
-						time_to_recalc = Random.Range(1,4) + Random.Range(0,9)/10;
+						time_to_recalc = Random.Range(1,4) + Random.Range(0,9)/10f;
 					}else
 						if (distantion >= 100){
 							virtual_position = ball.transform.position;
@@ -64,7 +64,7 @@ public class Burn_control : MonoBehaviour{
 							virtual_position.z = virtual_position.z + Random.Range(-100,100);
 							relativePos = virtual_position - transform.position;
 							rotation = Quaternion.LookRotation(relativePos);
-							time_to_recalc = Random.Range(1,2) + Random.Range(0,9)/10;
+							time_to_recalc = Random.Range(1,2) + Random.Range(0,9)/10f;
 						}
 			rotation.z = 0;
 			rotation.x = 0;

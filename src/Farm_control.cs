@@ -34,7 +34,7 @@ public class Farm_control : MonoBehaviour{
 		if (time < 0){
 			Instantiate(zomb_prefab, transform.position, transform.rotation);
 			script_control.farm_total_zomb = script_control.farm_total_zomb + 1;
-			time = Random.Range(2,4) + Random.Range(0,9)/10;
+			time = Random.Range(2,4) + Random.Range(0,9)/10f;
 		}
 	}
 	public void Hit(int hit_count){

@@ -89,7 +89,7 @@ public class GUI_Fitting : MonoBehaviour
 		RectText1.y=Screen.height*0.05f;
 		// XP is shown against the entry at the current level, the threshold for the next one: 2500
 		// XP at level 2 reads 2500/3000.
-		if(ball_level != 15)
+		if(ball_level != 7)
 		GUI.Label(RectText1, "XP " + total_game_score + "/" + ball_level_step[ball_level], Text);
 		else
 		GUI.Label(RectText1, "XP " + total_game_score, Text);
@@ -165,7 +165,7 @@ public class GUI_Fitting : MonoBehaviour
 		else
 		{
 		if(bonus_cur2 == 0) GUI.Button(RectButton2_center, "select upgrade" , Button);
-		if(GUI.Button(RectButton2_center, name_bonus(bonus_cur2) , Button)) {cur_bonus = bonus_cur2;}
+		else if(GUI.Button(RectButton2_center, name_bonus(bonus_cur2) , Button)) {cur_bonus = bonus_cur2;}
 		}
 		Rect RectButton2_right;
 		RectButton2_right = new Rect();
@@ -209,7 +209,7 @@ public class GUI_Fitting : MonoBehaviour
 		else
 		{
 		if(bonus_cur3 == 0) GUI.Button(RectButton3_center, "select upgrade" , Button);
-		if(GUI.Button(RectButton3_center, name_bonus(bonus_cur3) , Button)) {cur_bonus = bonus_cur3;}
+		else if(GUI.Button(RectButton3_center, name_bonus(bonus_cur3) , Button)) {cur_bonus = bonus_cur3;}
 		}
 		Rect RectButton3_right;
 		RectButton3_right = new Rect();

@@ -794,22 +794,22 @@ public class GUI_Main_menu : MonoBehaviour
 							{
 								// Top menu: the four buttons share one left edge, about a sixth of
 								// the width in, and one size, a quarter of the width by an
-								// eleventh of the height, stacked near one to four fifths of the
+								// eleventh of the height, centred on one to four fifths of the
 								// height.
 								this.newGameRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.newGameRect.y = (float)Screen.height / 5f * 1f - this.newGameRect.y / 2f;
+								this.newGameRect.y = (float)Screen.height / 5f * 1f - this.newGameRect.height / 2f;
 								this.newGameRect.height = (float)(Screen.height / 11);
 								this.newGameRect.width = (float)(Screen.width / 4);
 								this.playGameRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.playGameRect.y = (float)Screen.height / 5f * 2f - this.newGameRect.y / 2f;
+								this.playGameRect.y = (float)Screen.height / 5f * 2f - this.newGameRect.height / 2f;
 								this.playGameRect.height = (float)(Screen.height / 11);
 								this.playGameRect.width = (float)(Screen.width / 4);
 								this.optionsRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.optionsRect.y = (float)Screen.height / 5f * 3f - this.newGameRect.y / 2f;
+								this.optionsRect.y = (float)Screen.height / 5f * 3f - this.newGameRect.height / 2f;
 								this.optionsRect.height = (float)(Screen.height / 11);
 								this.optionsRect.width = (float)(Screen.width / 4);
 								this.quitRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.quitRect.y = (float)Screen.height / 5f * 4f - this.newGameRect.y / 2f;
+								this.quitRect.y = (float)Screen.height / 5f * 4f - this.newGameRect.height / 2f;
 								this.quitRect.height = (float)(Screen.height / 11);
 								this.quitRect.width = (float)(Screen.width / 4);
 								bool flag60 = GUI.Button(this.newGameRect, "New game");

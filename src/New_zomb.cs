@@ -400,7 +400,7 @@ public class New_zomb: MonoBehaviour {
 					}
 				}
 				
-				if (count_w1==max_count_w1) flag_w1=false;
+				if (count_w1>=max_count_w1) flag_w1=false;
 				
 			}
 			
@@ -2437,10 +2437,10 @@ public class New_zomb: MonoBehaviour {
 				new_position.z = -150 + Random.Range (-50, 50);
 				Instantiate (FarmZomb, new_position, transform.rotation);
 				zomb_count++;
-				count_w6++;
+				count_w7++;
 				time_count_w7=0;
 				zomb_count++;
-				count_w6++;
+				count_w7++;
 				time_count_w7=0;
 				flag_w7=false;
 			}
@@ -2715,6 +2715,7 @@ public class New_zomb: MonoBehaviour {
 						zomb_count++;
 						count_w1++;
 						time_count_w1=0;
+						Get_zomb_position (18);
 						Instantiate (Sphere_blast, new_position, transform.rotation);
 					}
 				}
@@ -2875,6 +2876,7 @@ public class New_zomb: MonoBehaviour {
 						zomb_count++;
 						count_w1++;
 						time_count_w1=0;
+						Get_zomb_position (18);
 						Instantiate (Sphere_blast, new_position, transform.rotation);
 					}
 				}

@@ -83,9 +83,9 @@ public class Second_Zomb_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-300,300));
 					relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					// Random.Range(0,9) returns an int from 0 to 8, and dividing by the int 10
-					// gives 0, so the next recalculation comes after a whole 1 to 5 seconds.
-					time_to_recalc=(Random.Range(1,6))+(Random.Range(0,9))/10;				
+					// Random.Range(0,9) returns an int from 0 to 8, taken as tenths, so the next
+					// recalculation comes after 1 to 5.8 seconds.
+					time_to_recalc=(Random.Range(1,6))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>200)
 					{
@@ -94,7 +94,7 @@ public class Second_Zomb_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-200,200));
 					 relativePos = virtual_position-transform.position;
 		       		rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,4))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,4))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>=100)
 					{
@@ -103,7 +103,7 @@ public class Second_Zomb_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-100,100));
 					 relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10f;				
 					}
 					
 				// Clearing the x and z components keeps only the turn about the vertical axis, so

@@ -89,9 +89,8 @@ public class Sphere_blast_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-300,300));
 					relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					// The tenths term is always 0 in integer math, so the delay is 1 to 5 whole
-					// seconds.
-					time_to_recalc=(Random.Range(1,6))+(Random.Range(0,9))/10;				
+					// The tenths term adds 0 to 0.8, so the delay is 1 to 5.8 seconds.
+					time_to_recalc=(Random.Range(1,6))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>200)
 					{
@@ -100,7 +99,7 @@ public class Sphere_blast_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-200,200));
 					 relativePos = virtual_position-transform.position;
 		       		rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,4))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,4))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>=100)
 					{
@@ -109,7 +108,7 @@ public class Sphere_blast_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-100,100));
 					 relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10f;				
 					}
 					
 				rotation.z=0;
@@ -169,15 +168,15 @@ public class Sphere_blast_control : MonoBehaviour {
 	}
 	public virtual void  Dead(int plan)
 	{
-	// Plan 1 on a live enemy counts a crush and scores 5. Every path marks it dead, spawns
-	// dead_prefab with its current pose and destroys it.
+	// Plan 1 on a live enemy counts a crush and scores 5. Every path marks it dead and destroys it;
+	// only the first spawns dead_prefab with its current pose.
 	if(plan==1 && flag_dead==0)
 		{
 		script_control.zomb_crushed++;
 		script_control.new_score(5);
 		}
+	if(flag_dead==0)Instantiate(dead_prefab,transform.position,transform.rotation);
 	flag_dead=1;
-	Instantiate(dead_prefab,transform.position,transform.rotation);
 		
 	Destroy(gameObject);
 	}

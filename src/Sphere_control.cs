@@ -80,9 +80,9 @@ public class Sphere_control : MonoBehaviour {
 			if(time_to_recalc<0 && flag_contact==0)
 				{
 				distantion=Vector3.Distance(ball.transform.position,transform.position);
-				// Contact starts at 150 here. The farthest band waits 1 or 2 seconds and the
-				// nearer bands always wait 1, since Random.Range(1,2) returns only 1 and the
-				// tenths term is 0 in integer math.
+				// Contact starts at 150 here. The farthest band waits 1 to 2.8 seconds and the
+				// nearer bands 1 to 1.8, since Random.Range(1,2) returns only 1 and the tenths
+				// term adds 0 to 0.8.
 				if(distantion<150)
 					{
 					flag_contact=1;
@@ -94,7 +94,7 @@ public class Sphere_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-300,300));
 					relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,3))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,3))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>200)
 					{
@@ -103,7 +103,7 @@ public class Sphere_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-200,200));
 					 relativePos = virtual_position-transform.position;
 		       		rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>=150)
 					{
@@ -112,7 +112,7 @@ public class Sphere_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-100,100));
 					 relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10f;				
 					}
 					
 				rotation.z=0;
@@ -228,15 +228,15 @@ public class Sphere_control : MonoBehaviour {
 	}
 	public virtual void  Dead(int plan)
 	{
-	// Crushing a live sphere counts a crush and scores 25. Every path spawns dead_prefab and
-	// destroys the object.
+	// Crushing a live sphere counts a crush and scores 25. The first call spawns dead_prefab; every
+	// call destroys the object.
 	if(plan==1 && flag_dead==0)
 		{
 		script_control.zomb_crushed++;
 		script_control.new_score(25);
 		}
+	if(flag_dead==0)Instantiate(dead_prefab,transform.position,transform.rotation);
 	flag_dead=1;
-	Instantiate(dead_prefab,transform.position,transform.rotation);
 		
 	Destroy(gameObject);
 	}

@@ -63,7 +63,7 @@ public class UFO_blast_control : MonoBehaviour {
 		
 		bool one=true;
 		// boss_killed removes it through plan 0, with no score, kill count or bonus.
-		if(script_control.boss_killed==one)Dead(0);
+		if(script_control.boss_killed==one){Dead(0);return;}
 		if(script_control.flag_freeze==0 ) 
 			{
 			if(time_to_go>0)time_to_go-=Time.fixedDeltaTime;
@@ -76,8 +76,8 @@ public class UFO_blast_control : MonoBehaviour {
 	
 			//--------------
 			if(flag_contact==0)time_to_recalc-=Time.fixedDeltaTime;
-			// The bands match Sphere_control: contact under 150, then delays of 1 or 2 seconds in
-			// the farthest band and otherwise always 1.
+			// The bands match Sphere_control: contact under 150, then delays of 1 to 2.8 seconds
+			// in the farthest band and otherwise 1 to 1.8.
 			if(time_to_recalc<0 && flag_contact==0)
 				{
 				distantion=Vector3.Distance(ball.transform.position,transform.position);
@@ -92,7 +92,7 @@ public class UFO_blast_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-300,300));
 					relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,3))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,3))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>200)
 					{
@@ -101,7 +101,7 @@ public class UFO_blast_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-200,200));
 					 relativePos = virtual_position-transform.position;
 		       		rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10f;				
 					}
 				else if(distantion>=150)
 					{
@@ -110,7 +110,7 @@ public class UFO_blast_control : MonoBehaviour {
 					virtual_position.z+=(Random.Range(-100,100));
 					 relativePos = virtual_position-transform.position;
 		       		 rotation = Quaternion.LookRotation(relativePos);
-					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10;				
+					time_to_recalc=(Random.Range(1,2))+(Random.Range(0,9))/10f;				
 					}
 					
 				rotation.z=0;
@@ -204,15 +204,15 @@ public class UFO_blast_control : MonoBehaviour {
 	}
 	public virtual void  Dead(int plan)
 	{
-	// Crushing a live UFO counts a crush and scores 25. Every path spawns dead_prefab and destroys
-	// the object.
+	// Crushing a live UFO counts a crush and scores 25. The first call spawns dead_prefab; every
+	// call destroys the object.
 	if(plan==1 && flag_dead==0)
 		{
 		script_control.zomb_crushed++;
 		script_control.new_score(25);
 		}
+	if(flag_dead==0)Instantiate(dead_prefab,transform.position,transform.rotation);
 	flag_dead=1;
-	Instantiate(dead_prefab,transform.position,transform.rotation);
 		
 	Destroy(gameObject);
 	}

@@ -12,6 +12,6 @@ public class UFO_blast_fugas_control : MonoBehaviour {
 		}
 	
 	public virtual void Update(){
-		transform.Translate(0,0,Time.fixedDeltaTime *200);
+		transform.Translate(0,0,Time.deltaTime *200);
 		}
 }

@@ -65,7 +65,7 @@ public class UFO_boss_control : MonoBehaviour
 			virtual_position.z = Random.Range(-350, 435);
 			relativePos = virtual_position - transform.position;
 			rotation = Quaternion.LookRotation(relativePos);
-			time_to_recalc = Random.Range(1, 7) + Random.Range(0, 10) / 10;
+			time_to_recalc = Random.Range(1, 7) + Random.Range(0, 10) / 10f;
 			rotation.z = 0;
 			rotation.x = 0;
 		}

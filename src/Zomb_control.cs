@@ -69,7 +69,7 @@ public class Zomb_control : MonoBehaviour
 				else
 				{
 					// Example: at distance 250 the target is the ball offset by up to 200 on x and
-					// z, and the next retarget comes after 1 to 3 whole seconds.
+					// z, and the next retarget comes after 1 to 3.8 seconds.
 					if(distantion > 300) set_target(300, 6);
 					else if(distantion > 200) set_target(200, 4);
 					else set_target(100, 2);
@@ -105,7 +105,7 @@ public class Zomb_control : MonoBehaviour
 		virtual_position.z = virtual_position.z + Random.Range(-spread, spread);
 		relativePos = virtual_position - transform.position;
 		rotation = Quaternion.LookRotation(relativePos);
-		time_to_recalc = Random.Range(1, max_time) + Random.Range(0, 9) / 10;
+		time_to_recalc = Random.Range(1, max_time) + Random.Range(0, 9) / 10f;
 	}
 	
 	public virtual void Hit(int hit_count)

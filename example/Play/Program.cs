@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class Host
 {
-	/// <summary>Frames run after a start or a tap so that what it brings on screen has settled (the menu's buttons slide into place).</summary>
+	/// <summary>Frames run after a start or a tap so that what it brings on screen has settled.</summary>
 	const int Settle = 10;
 	const string Usage = "commands: tap X Y | drag X1 Y1 X2 Y2 | tilt X Y | key escape|menu | wait SECONDS | show";
 

@@ -15,7 +15,7 @@ public static class Scenes
 			var menu = Add<GUI_Main_menu>(new GameObject("GUI"));
 			menu.Text1 = menu.Text2 = menu.Text3 = new Rect(0, 0, 160, 30);
 		});
-		Engine.RegisterScene("Fitting", () => Add<GUI_Fitting>(new GameObject("GUI")).ball_level_step = new int[8]);
+		Engine.RegisterScene("Fitting", () => Add<GUI_Fitting>(new GameObject("GUI")).ball_level_step = new int[7]);
 		Engine.RegisterScene("Level1", Level1);
 	}
 

@@ -86,6 +86,10 @@ public class EnemyTests : Play
 		Spawn(Waves.Ufo_blast, 360, 50);
 		Do("wait 1.2");
 		Assert.True(Count("UFO_blast_emp_atack(Clone)") >= 1);
+		var shot = GameObject.Find("UFO_blast_emp_atack(Clone)").transform;
+		Vector3 from = shot.position;
+		Engine.Frame(0.1f);
+		Assert.InRange(Vector3.Distance(from, shot.position), 19.9f, 20.1f);
 		Assert.Contains("sound DeadZombPlaneAudio", Do("wait 1.5"));
 	}
 

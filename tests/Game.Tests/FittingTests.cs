@@ -55,6 +55,7 @@ public class FittingTests : Play
 		Assert.Equal(3, fitting.bonus_cur1);
 
 		Load("Fitting", ("TotalXP", 21001), ("Bonus3", 5));
+		Assert.True(Shows("XP 21001"));
 		fitting = Find<GUI_Fitting>("GUI");
 		fitting.next_bonus(3);
 		Assert.Equal(8, PlayerPrefs.GetInt("Bonus3"));

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -116,6 +117,9 @@ public class WaveTests : Play
 	public void AWaveGoesOnWhileEnemiesAreLeftOrStillToCome()
 	{
 		Load("Level1", ("NextLevel", 4));
+		typeof(New_zomb).GetField("count_w1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Waves, 16);
+		Do("wait 0.1");
+		Assert.False(Waves.flag_w1);
 		Do("wait 1");
 		foreach (var zombie in Engine.Objects.Where(g => g.name == "SecondZomb(Clone)").ToList())
 			zombie.GetComponent<Second_Zomb_control>().Hit(1000);
