@@ -33,7 +33,7 @@ public class CicleTextureUV_NewFarm : MonoBehaviour
 
 	public void Start()
 	{
-		this.size = new Vector2(1f / (float)this.uvAnimationTileX, 1f / (float)this.uvAnimationTileY);
+		this.size = new Vector2(1f / this.uvAnimationTileX, 1f / this.uvAnimationTileY);
 		this.time_destroy = 1f;
 	}
 
@@ -60,13 +60,13 @@ public class CicleTextureUV_NewFarm : MonoBehaviour
 				this.flag_new = true;
 			}
 			this.time += Time.deltaTime;
-			this.index = (int)(this.time * (float)this.framesPerSecond);
+			this.index = (int)(this.time * this.framesPerSecond);
 			this.index %= this.uvAnimationTileX * this.uvAnimationTileY;
 		}
-		int num = this.index % this.uvAnimationTileX;
-		int num2 = this.index / this.uvAnimationTileX;
-		Vector2 vector = new Vector2((float)num * this.size.x, 1f - this.size.y - (float)num2 * this.size.y);
-		base.renderer.material.SetTextureOffset("_MainTex", vector);
+		int column = this.index % this.uvAnimationTileX;
+		int row = this.index / this.uvAnimationTileX;
+		Vector2 offset = new Vector2(column * this.size.x, 1f - this.size.y - row * this.size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", offset);
 		base.renderer.material.SetTextureScale("_MainTex", this.size);
 	}
 

@@ -31,7 +31,7 @@ public class CrossCicleTextureUV : MonoBehaviour
 	{
 		this.GO_Touch_control = GameObject.Find("Ball_position");
 		this.touch_control = (Touch_click)this.GO_Touch_control.GetComponent("Touch_click");
-		this.size = new Vector2(1f / (float)this.uvAnimationTileX, 1f / (float)this.uvAnimationTileY);
+		this.size = new Vector2(1f / this.uvAnimationTileX, 1f / this.uvAnimationTileY);
 		if (this.touch_control.level_gun == 0)
 		{
 			this.framesPerSecond = 27f;
@@ -57,12 +57,12 @@ public class CrossCicleTextureUV : MonoBehaviour
 	public void Update()
 	{
 		this.time += Time.deltaTime;
-		int num = (int)(this.time * (float)this.framesPerSecond);
-		num %= this.uvAnimationTileX * this.uvAnimationTileY;
-		int num2 = num % this.uvAnimationTileX;
-		int num3 = num / this.uvAnimationTileX;
-		Vector2 vector = new Vector2((float)num2 * this.size.x, 1f - this.size.y - (float)num3 * this.size.y);
-		base.renderer.material.SetTextureOffset("_MainTex", vector);
+		int frame = (int)(this.time * this.framesPerSecond);
+		frame %= this.uvAnimationTileX * this.uvAnimationTileY;
+		int column = frame % this.uvAnimationTileX;
+		int row = frame / this.uvAnimationTileX;
+		Vector2 offset = new Vector2(column * this.size.x, 1f - this.size.y - row * this.size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", offset);
 		base.renderer.material.SetTextureScale("_MainTex", this.size);
 	}
 

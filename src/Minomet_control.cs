@@ -26,7 +26,7 @@ public class Minomet_control : MonoBehaviour {
 	
 	void  Start (){
 		
-		size = new Vector2 ((float)1 / uvAnimationTileX, (float)1 / uvAnimationTileY);
+		size = new Vector2 (1f / uvAnimationTileX, 1f / uvAnimationTileY);
 		
 		
 		AudioBoom = GameObject.Find("Ball_Limit");

@@ -29,7 +29,7 @@ public class TextureUV : MonoBehaviour
 	{
 		this.GO_ScriptControl = GameObject.Find("ScriptControl");
 		this.script_control = (Game_control)this.GO_ScriptControl.GetComponent("Game_control");
-		this.size = new Vector2(1f / (float)this.uvAnimationTileX, 1f / (float)this.uvAnimationTileY);
+		this.size = new Vector2(1f / this.uvAnimationTileX, 1f / this.uvAnimationTileY);
 		this.random_index = UnityEngine.Random.Range(1, 26);
 	}
 
@@ -39,12 +39,12 @@ public class TextureUV : MonoBehaviour
 		{
 			return;
 		}
-		int num = (int)(Time.time * (float)this.framesPerSecond + (float)this.random_index);
-		num %= this.uvAnimationTileX * this.uvAnimationTileY;
-		int num2 = num % this.uvAnimationTileX;
-		int num3 = num / this.uvAnimationTileX;
-		Vector2 vector = new Vector2((float)num2 * this.size.x, 1f - this.size.y - (float)num3 * this.size.y);
-		base.renderer.material.SetTextureOffset("_MainTex", vector);
+		int frame = (int)(Time.time * this.framesPerSecond + this.random_index);
+		frame %= this.uvAnimationTileX * this.uvAnimationTileY;
+		int column = frame % this.uvAnimationTileX;
+		int row = frame / this.uvAnimationTileX;
+		Vector2 offset = new Vector2(column * this.size.x, 1f - this.size.y - row * this.size.y);
+		base.renderer.material.SetTextureOffset("_MainTex", offset);
 		base.renderer.material.SetTextureScale("_MainTex", this.size);
 	}
 
