@@ -48,14 +48,10 @@ public class Big_Zomb_control : MonoBehaviour
 		this.ball = GameObject.Find("Ball_Limit");
 		this.script_touch = (Touch_click)GameObject.Find("Ball_position").GetComponent("Touch_click");
 		this.speed = UnityEngine.Random.Range(60, 70);
-		int num = 105 + this.speed / 5;
 		Vector3 localScale = base.transform.localScale;
-		localScale.x = (float)num;
+		localScale.x = 105 + this.speed / 5;
+		localScale.z = localScale.x;
 		base.transform.localScale = localScale;
-		float x2 = base.transform.localScale.x;
-		Vector3 localScale2 = base.transform.localScale;
-		localScale2.z = x2;
-		base.transform.localScale = localScale2;
 		this.heal = UnityEngine.Random.Range(25, 35);
 	}
 
@@ -83,29 +79,29 @@ public class Big_Zomb_control : MonoBehaviour
 					if (this.distantion > 300f)
 					{
 						this.virtual_position = this.ball.transform.position;
-						this.virtual_position.x = this.virtual_position.x + (float)UnityEngine.Random.Range(-300, 300);
-						this.virtual_position.z = this.virtual_position.z + (float)UnityEngine.Random.Range(-300, 300);
+						this.virtual_position.x += UnityEngine.Random.Range(-300, 300);
+						this.virtual_position.z += UnityEngine.Random.Range(-300, 300);
 						this.relativePos = this.virtual_position - base.transform.position;
 						this.rotation = Quaternion.LookRotation(this.relativePos);
-						this.time_to_recalc = UnityEngine.Random.Range(1, 6) + (float)UnityEngine.Random.Range(0, 9) / 10f;
+						this.time_to_recalc = UnityEngine.Random.Range(1, 6) + UnityEngine.Random.Range(0, 9) / 10f;
 					}
 					else if (this.distantion > 200f)
 					{
 						this.virtual_position = this.ball.transform.position;
-						this.virtual_position.x = this.virtual_position.x + (float)UnityEngine.Random.Range(-200, 200);
-						this.virtual_position.z = this.virtual_position.z + (float)UnityEngine.Random.Range(-200, 200);
+						this.virtual_position.x += UnityEngine.Random.Range(-200, 200);
+						this.virtual_position.z += UnityEngine.Random.Range(-200, 200);
 						this.relativePos = this.virtual_position - base.transform.position;
 						this.rotation = Quaternion.LookRotation(this.relativePos);
-						this.time_to_recalc = UnityEngine.Random.Range(1, 4) + (float)UnityEngine.Random.Range(0, 9) / 10f;
+						this.time_to_recalc = UnityEngine.Random.Range(1, 4) + UnityEngine.Random.Range(0, 9) / 10f;
 					}
 					else if (!(this.distantion < 100f))
 					{
 						this.virtual_position = this.ball.transform.position;
-						this.virtual_position.x = this.virtual_position.x + (float)UnityEngine.Random.Range(-100, 100);
-						this.virtual_position.z = this.virtual_position.z + (float)UnityEngine.Random.Range(-100, 100);
+						this.virtual_position.x += UnityEngine.Random.Range(-100, 100);
+						this.virtual_position.z += UnityEngine.Random.Range(-100, 100);
 						this.relativePos = this.virtual_position - base.transform.position;
 						this.rotation = Quaternion.LookRotation(this.relativePos);
-						this.time_to_recalc = UnityEngine.Random.Range(1, 2) + (float)UnityEngine.Random.Range(0, 9) / 10f;
+						this.time_to_recalc = UnityEngine.Random.Range(1, 2) + UnityEngine.Random.Range(0, 9) / 10f;
 					}
 					this.rotation.z = 0f;
 					this.rotation.x = 0f;
@@ -123,7 +119,7 @@ public class Big_Zomb_control : MonoBehaviour
 			{
 				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, this.rotation, 10f * Time.fixedDeltaTime);
 			}
-			base.transform.Translate(Vector3.forward * Time.fixedDeltaTime * (float)this.speed);
+			base.transform.Translate(Vector3.forward * Time.fixedDeltaTime * this.speed);
 		}
 		else
 		{

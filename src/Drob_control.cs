@@ -9,23 +9,18 @@ public class Drob_control : MonoBehaviour{
 	void Start(){
 		touch_control = (Touch_click)GameObject.Find("Ball_position").GetComponent("Touch_click");
 		hit_control = (Hit_control)GameObject.Find("ScriptControl").GetComponent("Hit_control");
-		float temp = transform.position.y + 1;
-		Vector3 vector3_temp = transform.position;
-		vector3_temp.y = temp;
-		transform.position = vector3_temp;
+		Vector3 pos = transform.position;
+		pos.y = pos.y + 1;
+		transform.position = pos;
 	}
 	void FixedUpdate(){
 		if (renderer.isVisible)
 			transform.Translate(0,0,Time.fixedDeltaTime*2000);
        	else{
-			int temp1 = 900;
-			Vector3 vector3_temp1 = transform.position;
-			vector3_temp1.x = temp1;
-			transform.position = vector3_temp1;
-			int temp2 = 50;
-			Vector3 vector3_temp2 = transform.position;
-			vector3_temp2.z = temp2;
-			transform.position = vector3_temp2;
+			Vector3 pos = transform.position;
+			pos.x = 900;
+			pos.z = 50;
+			transform.position = pos;
        	}
 	}
 	void OnTriggerEnter(Collider other){
@@ -38,13 +33,9 @@ public class Drob_control : MonoBehaviour{
 			Instantiate(sparks_prefab, blood_pos, Quaternion.Euler(0, Random.Range(-180,180),0));
 		else
 			Instantiate(blood_prefab, blood_pos, Quaternion.Euler(0, Random.Range(-180,180),0));			
-		int temp1 = 900;
-		Vector3 vector3_temp1 = transform.position;
-		vector3_temp1.x = temp1;
-		transform.position = vector3_temp1;
-		int temp2 = 50;
-		Vector3 vector3_temp2 = transform.position;
-		vector3_temp2.z = temp2;
-		transform.position = vector3_temp2;
+		Vector3 pos = transform.position;
+		pos.x = 900;
+		pos.z = 50;
+		transform.position = pos;
 	}
 }

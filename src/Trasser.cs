@@ -16,9 +16,8 @@ public class Trasser : MonoBehaviour
 	public void Update()
 	{
 		this.time += Time.deltaTime;
-		float num = this.time * (float)this.speed_bullet;
 		Vector3 localScale = base.transform.localScale;
-		localScale.z = num;
+		localScale.z = this.time * this.speed_bullet;
 		base.transform.localScale = localScale;
 		if (base.transform.localScale.z > 3f)
 		{
@@ -26,9 +25,8 @@ public class Trasser : MonoBehaviour
 			localScale2.z = 3f;
 			base.transform.localScale = localScale2;
 		}
-		float z2 = base.transform.localScale.z * -5.3f;
 		Vector3 localPosition = base.transform.localPosition;
-		localPosition.z = z2;
+		localPosition.z = base.transform.localScale.z * -5.3f;
 		base.transform.localPosition = localPosition;
 	}
 

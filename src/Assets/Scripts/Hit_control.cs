@@ -76,8 +76,7 @@ namespace Assets.Scripts
                 ((Big_Zomb_control) other.gameObject.GetComponent(typeof (Big_Zomb_control))).Hit(hit_hp);
             // Runs on every call, including unmatched objects, and adds one to the fire_count_ok
             // slot indexed by the current type_gun.
-            this.touch_control.fire_count_ok[this.touch_control.type_gun] =
-                this.touch_control.fire_count_ok[this.touch_control.type_gun] + 1;
+            this.touch_control.fire_count_ok[this.touch_control.type_gun]++;
         }
 
         public virtual void Main()

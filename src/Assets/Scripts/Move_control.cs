@@ -49,23 +49,18 @@ namespace Assets.Scripts
 
         public virtual void Update()
         {
-            bool ai = true;
             // Speed is capped at 360, so the 530 set in Start moves at 360 units per second.
             this.real_speed = this.speed;
             if (!(this.real_speed <= 360f))
                 this.real_speed = 360f;
             // While Game_control reports the player dead, normal movement stops; the bump and
             // turbo branches use their own fixed speed of 800 and keep moving.
-            if (this.script_control.dead == ai)
+            if (this.script_control.dead)
                 this.real_speed = 0f;
-            ref Vector3 local = ref this.dir;
-            Vector3 acceleration = Input.acceleration;
             // Device tilt maps to world axes: the inverted y tilt drives x and the x tilt drives
             // z.
-            float num = local.x = -acceleration.y;
-            ref Vector3 local2 = ref this.dir;
-            Vector3 acceleration2 = Input.acceleration;
-            float num2 = local2.z = acceleration2.x;
+            this.dir.x = -Input.acceleration.y;
+            this.dir.z = Input.acceleration.x;
             // Keeps dir non-zero so the rotation below and the turbo division never get a zero
             // vector.
             if (this.dir.x == 0f)
@@ -111,13 +106,11 @@ namespace Assets.Scripts
                         10f * Time.deltaTime);
                 // Zeroing the quaternion's x and z components leaves only the y and w parts, so
                 // the object keeps its yaw but loses pitch and roll.
-                int num3 = 0;
                 Quaternion rotation = this.transform.rotation;
-                float num4 = rotation.x = (float) num3;
+                rotation.x = 0f;
                 this.transform.rotation = rotation;
-                int num5 = 0;
                 Quaternion rotation2 = this.transform.rotation;
-                float num6 = rotation2.z = (float) num5;
+                rotation2.z = 0f;
                 this.transform.rotation = rotation2;
                 if (this.script_control.flag_turbo == 0)
                 {
@@ -153,10 +146,9 @@ namespace Assets.Scripts
                 return;
             if (this.ball.transform.position.z >= 245.0)
                 return;
-            float num7 = this.ball.transform.position.z;
             Vector3 position = Camera.mainCamera.transform.position;
             // Only the camera's z follows the ball; its x and y stay fixed.
-            float num8 = position.z = num7;
+            position.z = this.ball.transform.position.z;
             Camera.mainCamera.transform.position = position;
         }
         public virtual void Main()

@@ -35,9 +35,9 @@ namespace Assets.Scripts
                 (Touch_click) this.GO_Touch_control.GetComponent("Touch_click");
             this.hit_control = (Hit_control) GameObject.Find("ScriptControl").GetComponent("Hit_control");
             // Lifts the bullet one unit above its spawn height.
-            float num = this.transform.position.y + 1f;
             Vector3 position = this.transform.position;
-            Vector3 vector = this.transform.position = new Vector3(position.x, num, position.z);
+            position.y += 1f;
+            this.transform.position = position;
             // The bullet lives for one second, so at the speed set in FixedUpdate it covers about
             // 2000 units before it disappears.
             Destroy(this.gameObject, 1f);
@@ -66,16 +66,16 @@ namespace Assets.Scripts
                 (other.gameObject.name == "UFO_blast(Clone)" || other.gameObject.name == "UFO_blast_emp_atack(Clone)") ||
                 other.gameObject.name == "UFO_boss(Clone)")
                 Instantiate(this.sparks_prefab, this.blood_pos,
-                    Quaternion.Euler(0f, (float) Random.Range(-180, 180), 0f));
+                    Quaternion.Euler(0f, Random.Range(-180, 180), 0f));
             else
                 Instantiate(this.blood_prefab, this.blood_pos,
-                    Quaternion.Euler(0f, (float) Random.Range(-180, 180), 0f));
+                    Quaternion.Euler(0f, Random.Range(-180, 180), 0f));
             // Counts every contact that got past the filter above, whatever was hit.
             this.count_dead++;
             // Random.Range(0, 3) returns 0, 1 or 2, so debris spawns on about one hit in three.
             if (this.touch_control.level_gun == 3 && Random.Range(0, 3) == 1)
                 Instantiate(this.debris_prefab, this.transform.position,
-                    Quaternion.Euler(0f, (float) Random.Range(-180, 180), 0f));
+                    Quaternion.Euler(0f, Random.Range(-180, 180), 0f));
         }
 
 

@@ -21,14 +21,10 @@ namespace Assets.Scripts
         {
             this.hit_control = (Hit_control) GameObject.Find("ScriptControl").GetComponent("Hit_control");
             // Only x and z are set, so the y scale keeps its prefab value.
-            int num = 300;
             Vector3 localScale = this.transform.localScale;
-            float num2 = localScale.x = (float) num;
-            Vector3 vector = this.transform.localScale = localScale;
-            int num3 = 300;
-            Vector3 localScale2 = this.transform.localScale;
-            float num4 = localScale2.z = (float) num3;
-            Vector3 vector2 = this.transform.localScale = localScale2;
+            localScale.x = 300f;
+            localScale.z = 300f;
+            this.transform.localScale = localScale;
             Destroy(this.gameObject, 0.5f);
         }
 
