@@ -172,17 +172,17 @@ public class GUI_Main_menu : MonoBehaviour
 		{
 			// The backdrop spans the full width with height width/1.6 and is centred vertically;
 			// on a 1600x1200 screen it is 1000 high at y = 100.
-			GUI.Label(new Rect(0f, (float)Screen.height / 2f - (float)Screen.width / 1.6f / 2f, (float)Screen.width, (float)Screen.width / 1.6f), string.Empty, this.backgroundNoIndexMenu);
+			GUI.Label(new Rect(0f, Screen.height / 2f - Screen.width / 1.6f / 2f, Screen.width, Screen.width / 1.6f), string.Empty, this.backgroundNoIndexMenu);
 			GUI.skin = this.customSkin;
 		}
 		else
 		{
-			GUI.Label(new Rect(0f, (float)Screen.height / 2f - (float)Screen.width / 1.6f / 2f, (float)Screen.width, (float)Screen.width / 1.6f), string.Empty, this.background);
+			GUI.Label(new Rect(0f, Screen.height / 2f - Screen.width / 1.6f / 2f, Screen.width, Screen.width / 1.6f), string.Empty, this.background);
 			GUI.skin = this.customSkin;
 		}
 		// Screens 641 pixels wide or less get the small font; the font is assigned on the skin
 		// object itself, not per control.
-		if ((float)Screen.width <= 641f)
+		if (Screen.width <= 641)
 		{
 			GUI.skin.font = this.LittleFonts;
 		}
@@ -190,31 +190,28 @@ public class GUI_Main_menu : MonoBehaviour
 		{
 			GUI.skin.font = this.BigFonts;
 		}
-		bool flag = this.optionsMode;
-		if (flag)
+		if (this.optionsMode)
 		{
 			// Options screen: widths and heights are fixed in pixels, while x positions centre
 			// each control on the screen.
 			this.Text.width = 320f;
 			this.Text.height = 80f;
-			this.Text.x = (float)Screen.width / 2f - this.Text.width / 2f;
-			this.reCalibrRect.x = (float)Screen.width / 2f - this.reCalibrRect.width / 2f;
+			this.Text.x = Screen.width / 2f - this.Text.width / 2f;
+			this.reCalibrRect.x = Screen.width / 2f - this.reCalibrRect.width / 2f;
 			this.CheckRect.width = 120f;
 			this.CheckRect.height = 40f;
-			this.Text.y = (float)Screen.height / 9f * 0.2f;
-			this.reCalibrRect.y = (float)(Screen.height / 5 * 2);
-			this.CheckRect.y = (float)Screen.height / 5f * 2.5f;
-			this.newGameRect.x = (float)Screen.width / 2f - this.newGameRect.width / 2f;
-			this.quitRect.x = (float)Screen.width / 2f - this.quitRect.width / 2f;
-			this.playGameRect.x = (float)Screen.width / 2f - this.playGameRect.width / 2f;
-			this.CheckRect.x = (float)Screen.width / 2f - this.CheckRect.width / 2f;
-			bool flag2 = GUI.Button(this.newGameRect, "Set the zero slope");
-			if (flag2)
+			this.Text.y = Screen.height / 9f * 0.2f;
+			this.reCalibrRect.y = Screen.height / 5 * 2;
+			this.CheckRect.y = Screen.height / 5f * 2.5f;
+			this.newGameRect.x = Screen.width / 2f - this.newGameRect.width / 2f;
+			this.quitRect.x = Screen.width / 2f - this.quitRect.width / 2f;
+			this.playGameRect.x = Screen.width / 2f - this.playGameRect.width / 2f;
+			this.CheckRect.x = Screen.width / 2f - this.CheckRect.width / 2f;
+			if (GUI.Button(this.newGameRect, "Set the zero slope"))
 			{
 				// Stores the current tilt x as the zero point, floored at -0.49: a reading of -0.7
 				// is saved as -0.49, while -0.2 is saved as is.
-				bool flag3 = (double)Input.acceleration.x > -0.49;
-				if (flag3)
+				if (Input.acceleration.x > -0.49)
 				{
 					PlayerPrefs.SetFloat("CalibrationX", Input.acceleration.x);
 				}
@@ -226,8 +223,7 @@ public class GUI_Main_menu : MonoBehaviour
 			}
 			// Credits replace options directly, and their Return goes to the top menu rather than
 			// back here.
-			bool flag4 = GUI.Button(this.playGameRect, "Authors");
-			if (flag4)
+			if (GUI.Button(this.playGameRect, "Authors"))
 			{
 				this.optionsMode = false;
 				this.TitlesMode = true;
@@ -235,8 +231,7 @@ public class GUI_Main_menu : MonoBehaviour
 			// Vibra_off is rewritten on every call while options is open, so it always mirrors the
 			// checkbox: checked writes 0, unchecked writes 1.
 			this.toggleTxt = GUI.Toggle(this.CheckRect, this.toggleTxt, "Vibration");
-			bool flag5 = !this.toggleTxt;
-			if (flag5)
+			if (!this.toggleTxt)
 			{
 				PlayerPrefs.SetInt("Vibra_off", 1);
 			}
@@ -244,30 +239,26 @@ public class GUI_Main_menu : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("Vibra_off", 0);
 			}
-			bool flag6 = this.flag_calibr;
-			if (flag6)
+			if (this.flag_calibr)
 			{
 				// Moves the label right of the centred x: on an 800 wide screen x becomes 400 -
 				// 128 = 272 instead of 240.
-				this.Text.x = (float)Screen.width / 2f - this.Text.width / 2f * 0.8f;
+				this.Text.x = Screen.width / 2f - this.Text.width / 2f * 0.8f;
 				GUI.Label(this.Text, "Calibration is complete!");
 			}
-			bool flag7 = GUI.Button(this.quitRect, "Return");
-			if (flag7)
+			if (GUI.Button(this.quitRect, "Return"))
 			{
 				this.optionsMode = false;
 			}
 		}
 		else
 		{
-			bool flag8 = this.exitMode;
-			if (flag8)
+			if (this.exitMode)
 			{
 				// The rating prompt appears only once MaxLevel has reached 12 and no earlier Yes
 				// is recorded; otherwise Quit exits at once. A new game resets Vote to 0, so the
 				// prompt can come back after progress is rebuilt.
-				bool flag9 = PlayerPrefs.GetInt("Vote") == 1 || PlayerPrefs.GetInt("MaxLevel") < 12;
-				if (flag9)
+				if (PlayerPrefs.GetInt("Vote") == 1 || PlayerPrefs.GetInt("MaxLevel") < 12)
 				{
 					Application.Quit();
 				}
@@ -275,11 +266,10 @@ public class GUI_Main_menu : MonoBehaviour
 				{
 					this.Text.width = 320f;
 					this.Text.height = 80f;
-					this.Text.x = (float)Screen.width / 2f - this.Text.width / 2f;
-					this.Text.y = (float)Screen.height / 8f * 0.2f;
+					this.Text.x = Screen.width / 2f - this.Text.width / 2f;
+					this.Text.y = Screen.height / 8f * 0.2f;
 					GUI.Box(this.Text, "\n Can you rate our game?");
-					bool flag10 = GUI.Button(this.playGameRect, "Yes");
-					if (flag10)
+					if (GUI.Button(this.playGameRect, "Yes"))
 					{
 						// Vote is saved before the store page opens and the app quits, so later
 						// exits skip the prompt.
@@ -287,8 +277,7 @@ public class GUI_Main_menu : MonoBehaviour
 						Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.game");
 						Application.Quit();
 					}
-					bool flag11 = GUI.Button(this.quitRect, "Later");
-					if (flag11)
+					if (GUI.Button(this.quitRect, "Later"))
 					{
 						Application.Quit();
 					}
@@ -296,40 +285,35 @@ public class GUI_Main_menu : MonoBehaviour
 			}
 			else
 			{
-				bool flag12 = this.TitlesMode;
-				if (flag12)
+				if (this.TitlesMode)
 				{
 					this.Text.width = 320f;
 					this.Text.height = 250f;
-					this.Text.x = (float)Screen.width / 2f - this.Text.width / 2f;
-					this.Text.y = (float)Screen.height / 8f * 0.2f;
+					this.Text.x = Screen.width / 2f - this.Text.width / 2f;
+					this.Text.y = Screen.height / 8f * 0.2f;
 					GUI.Box(this.Text, "Art and Game Design:\n Alex Stone\n\nCreative and Programming:\n Chris Field\n\nMusic and sound: \nSam Rivers");
-					bool flag13 = GUI.Button(this.quitRect, "Return");
-					if (flag13)
+					if (GUI.Button(this.quitRect, "Return"))
 					{
 						this.TitlesMode = false;
 					}
 				}
 				else
 				{
-					bool flag14 = this.newGameMode;
-					if (flag14)
+					if (this.newGameMode)
 					{
 						// A player still at MaxLevel 1 has nothing to lose, so the reset happens
 						// without asking; from MaxLevel 2 up, a confirmation is shown first.
-						bool flag15 = PlayerPrefs.GetInt("MaxLevel") > 1;
-						if (flag15)
+						if (PlayerPrefs.GetInt("MaxLevel") > 1)
 						{
-							this.Text.x = (float)Screen.width / 2f - this.Text.width / 2f;
+							this.Text.x = Screen.width / 2f - this.Text.width / 2f;
 							// These buttons sit 80 pixels left of centre whatever their width.
-							this.newGameRect.x = (float)(Screen.width / 2 - 80);
-							this.quitRect.x = (float)(Screen.width / 2 - 80);
-							this.Text.y = (float)(Screen.height / 5 * 1);
-							this.newGameRect.y = (float)(Screen.height / 5 * 2);
-							this.quitRect.y = (float)(Screen.height / 5 * 4);
+							this.newGameRect.x = Screen.width / 2 - 80;
+							this.quitRect.x = Screen.width / 2 - 80;
+							this.Text.y = Screen.height / 5 * 1;
+							this.newGameRect.y = Screen.height / 5 * 2;
+							this.quitRect.y = Screen.height / 5 * 4;
 							GUI.Label(this.Text, "Start a new game?\n All achievements will be lost!");
-							bool flag16 = GUI.Button(this.newGameRect, "New Game");
-							if (flag16)
+							if (GUI.Button(this.newGameRect, "New Game"))
 							{
 								// Resets every progress, weapon and bonus key to its starting
 								// value. The unconfirmed branch below writes the same set, so a
@@ -351,8 +335,7 @@ public class GUI_Main_menu : MonoBehaviour
 								PlayerPrefs.SetInt("MinometUse", 0);
 								Application.LoadLevel("Level1");
 							}
-							bool flag17 = GUI.Button(this.quitRect, "Return");
-							if (flag17)
+							if (GUI.Button(this.quitRect, "Return"))
 							{
 								this.newGameMode = false;
 							}
@@ -379,44 +362,43 @@ public class GUI_Main_menu : MonoBehaviour
 					}
 					else
 					{
-						bool flag18 = this.levelSelectMode;
-						if (flag18)
+						if (this.levelSelectMode)
 						{
 							// TempXP is zeroed on every call while this screen is open.
 							PlayerPrefs.SetInt("TempXP", 0);
 							// Three square area slots, each a fifth of the screen wide, centred at
 							// one, two and three quarters of the width. The arrows sit near 10%
 							// and 90% of the width.
-							this.imgLevelRect1.width = (float)(Screen.width / 5);
-							this.imgLevelRect2.width = (float)(Screen.width / 5);
-							this.imgLevelRect3.width = (float)(Screen.width / 5);
+							this.imgLevelRect1.width = Screen.width / 5;
+							this.imgLevelRect2.width = Screen.width / 5;
+							this.imgLevelRect3.width = Screen.width / 5;
 							this.imgLevelRect1.height = this.imgLevelRect1.width;
 							this.imgLevelRect2.height = this.imgLevelRect2.width;
 							this.imgLevelRect3.height = this.imgLevelRect3.width;
-							this.RightLevelRect.width = (float)(Screen.width / 17);
-							this.LeftLevelRect.width = (float)(Screen.width / 17);
-							this.RightLevelRect.height = (float)(Screen.height / 12);
-							this.LeftLevelRect.height = (float)(Screen.height / 12);
-							this.Text1.x = (float)Screen.width / 4f * 1f - this.Text1.width / 2f;
-							this.Text2.x = (float)Screen.width / 4f * 2f - this.Text1.width / 2f;
-							this.Text3.x = (float)Screen.width / 4f * 3f - this.Text1.width / 2f;
-							this.imgLevelRect1.x = (float)Screen.width / 4f * 1f - this.imgLevelRect1.width / 2f;
-							this.imgLevelRect2.x = (float)Screen.width / 4f * 2f - this.imgLevelRect2.width / 2f;
-							this.imgLevelRect3.x = (float)Screen.width / 4f * 3f - this.imgLevelRect3.width / 2f;
-							this.quitRect.x = (float)Screen.width / 2f - this.quitRect.width / 2f;
-							this.RightLevelRect.x = (float)(Screen.width / 10 * 9);
-							this.LeftLevelRect.x = (float)Screen.width / 10f - this.LeftLevelRect.width;
-							this.Text1.y = (float)Screen.height / 5f * 0.8f;
-							this.Text2.y = (float)Screen.height / 5f * 0.8f;
-							this.Text3.y = (float)Screen.height / 5f * 0.8f;
-							this.imgLevelRect1.y = (float)Screen.height / 5f * 1.5f;
-							this.imgLevelRect2.y = (float)Screen.height / 5f * 1.5f;
-							this.imgLevelRect3.y = (float)Screen.height / 5f * 1.5f;
-							this.quitRect.y = (float)(Screen.height / 5 * 4);
+							this.RightLevelRect.width = Screen.width / 17;
+							this.LeftLevelRect.width = Screen.width / 17;
+							this.RightLevelRect.height = Screen.height / 12;
+							this.LeftLevelRect.height = Screen.height / 12;
+							this.Text1.x = Screen.width / 4f * 1f - this.Text1.width / 2f;
+							this.Text2.x = Screen.width / 4f * 2f - this.Text1.width / 2f;
+							this.Text3.x = Screen.width / 4f * 3f - this.Text1.width / 2f;
+							this.imgLevelRect1.x = Screen.width / 4f * 1f - this.imgLevelRect1.width / 2f;
+							this.imgLevelRect2.x = Screen.width / 4f * 2f - this.imgLevelRect2.width / 2f;
+							this.imgLevelRect3.x = Screen.width / 4f * 3f - this.imgLevelRect3.width / 2f;
+							this.quitRect.x = Screen.width / 2f - this.quitRect.width / 2f;
+							this.RightLevelRect.x = Screen.width / 10 * 9;
+							this.LeftLevelRect.x = Screen.width / 10f - this.LeftLevelRect.width;
+							this.Text1.y = Screen.height / 5f * 0.8f;
+							this.Text2.y = Screen.height / 5f * 0.8f;
+							this.Text3.y = Screen.height / 5f * 0.8f;
+							this.imgLevelRect1.y = Screen.height / 5f * 1.5f;
+							this.imgLevelRect2.y = Screen.height / 5f * 1.5f;
+							this.imgLevelRect3.y = Screen.height / 5f * 1.5f;
+							this.quitRect.y = Screen.height / 5 * 4;
 							// The arrows are centred vertically on the slots: slot top plus half
 							// its height minus half the arrow height.
-							this.RightLevelRect.y = (float)(this.imgLevelRect1.y + this.imgLevelRect1.height / 2f - this.RightLevelRect.height / 2f);
-							this.LeftLevelRect.y = (float)(this.imgLevelRect1.y + this.imgLevelRect1.height / 2f - this.LeftLevelRect.height / 2f);
+							this.RightLevelRect.y = this.imgLevelRect1.y + this.imgLevelRect1.height / 2f - this.RightLevelRect.height / 2f;
+							this.LeftLevelRect.y = this.imgLevelRect1.y + this.imgLevelRect1.height / 2f - this.LeftLevelRect.height / 2f;
 							// Each page maps slot k (0, 1, 2) to area index (SelectLevel-1)*3+k.
 							// That area unlocks when MaxLevel is at least index*3+1, its first
 							// wave, so the page 3 slots need 19, 22 and 25.
@@ -426,11 +408,9 @@ public class GUI_Main_menu : MonoBehaviour
 								GUI.Label(this.Text1, "Area 101");
 								GUI.Label(this.Text2, "Area 102");
 								GUI.Label(this.Text3, "Area 103");
-								bool flag19 = PlayerPrefs.GetInt("MaxLevel") >= 1;
-								if (flag19)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 1)
 								{
-									bool flag20 = GUI.Button(this.imgLevelRect1, this.TextureLevel1);
-									if (flag20)
+									if (GUI.Button(this.imgLevelRect1, this.TextureLevel1))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -445,11 +425,9 @@ public class GUI_Main_menu : MonoBehaviour
 									// result is ignored.
 									GUI.Button(this.imgLevelRect1, this.TextureLevelBlocked);
 								}
-								bool flag21 = PlayerPrefs.GetInt("MaxLevel") >= 4;
-								if (flag21)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 4)
 								{
-									bool flag22 = GUI.Button(this.imgLevelRect2, this.TextureLevel2);
-									if (flag22)
+									if (GUI.Button(this.imgLevelRect2, this.TextureLevel2))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -460,11 +438,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect2, this.TextureLevelBlocked);
 								}
-								bool flag23 = PlayerPrefs.GetInt("MaxLevel") >= 7;
-								if (flag23)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 7)
 								{
-									bool flag24 = GUI.Button(this.imgLevelRect3, this.TextureLevel3);
-									if (flag24)
+									if (GUI.Button(this.imgLevelRect3, this.TextureLevel3))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -480,11 +456,9 @@ public class GUI_Main_menu : MonoBehaviour
 								GUI.Label(this.Text1, "Area 104");
 								GUI.Label(this.Text2, "Area 105");
 								GUI.Label(this.Text3, "Area 106");
-								bool flag25 = PlayerPrefs.GetInt("MaxLevel") >= 10;
-								if (flag25)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 10)
 								{
-									bool flag26 = GUI.Button(this.imgLevelRect1, this.TextureLevel4);
-									if (flag26)
+									if (GUI.Button(this.imgLevelRect1, this.TextureLevel4))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -495,11 +469,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect1, this.TextureLevelBlocked);
 								}
-								bool flag27 = PlayerPrefs.GetInt("MaxLevel") >= 13;
-								if (flag27)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 13)
 								{
-									bool flag28 = GUI.Button(this.imgLevelRect2, this.TextureLevel5);
-									if (flag28)
+									if (GUI.Button(this.imgLevelRect2, this.TextureLevel5))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -510,11 +482,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect2, this.TextureLevelBlocked);
 								}
-								bool flag29 = PlayerPrefs.GetInt("MaxLevel") >= 16;
-								if (flag29)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 16)
 								{
-									bool flag30 = GUI.Button(this.imgLevelRect3, this.TextureLevel6);
-									if (flag30)
+									if (GUI.Button(this.imgLevelRect3, this.TextureLevel6))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -530,11 +500,9 @@ public class GUI_Main_menu : MonoBehaviour
 								GUI.Label(this.Text1, "Area 107");
 								GUI.Label(this.Text2, "Area 108");
 								GUI.Label(this.Text3, "Area 109");
-								bool flag31 = PlayerPrefs.GetInt("MaxLevel") >= 19;
-								if (flag31)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 19)
 								{
-									bool flag32 = GUI.Button(this.imgLevelRect1, this.TextureLevel7);
-									if (flag32)
+									if (GUI.Button(this.imgLevelRect1, this.TextureLevel7))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -545,11 +513,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect1, this.TextureLevelBlocked);
 								}
-								bool flag33 = PlayerPrefs.GetInt("MaxLevel") >= 22;
-								if (flag33)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 22)
 								{
-									bool flag34 = GUI.Button(this.imgLevelRect2, this.TextureLevel8);
-									if (flag34)
+									if (GUI.Button(this.imgLevelRect2, this.TextureLevel8))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -560,11 +526,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect2, this.TextureLevelBlocked);
 								}
-								bool flag35 = PlayerPrefs.GetInt("MaxLevel") >= 25;
-								if (flag35)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 25)
 								{
-									bool flag36 = GUI.Button(this.imgLevelRect3, this.TextureLevel9);
-									if (flag36)
+									if (GUI.Button(this.imgLevelRect3, this.TextureLevel9))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -580,13 +544,11 @@ public class GUI_Main_menu : MonoBehaviour
 								GUI.Label(this.Text1, "Area 110");
 								GUI.Label(this.Text2, "Area 111");
 								GUI.Label(this.Text3, "Area 112");
-								bool flag37 = PlayerPrefs.GetInt("MaxLevel") >= 28;
-								if (flag37)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 28)
 								{
 									// This slot skips wave selection and loads Fitting straight at
 									// wave 28, after the same weapon reset the wave buttons do.
-									bool flag38 = GUI.Button(this.imgLevelRect1, this.TextureLevel10);
-									if (flag38)
+									if (GUI.Button(this.imgLevelRect1, this.TextureLevel10))
 									{
 										PlayerPrefs.SetInt("TempXP", 0);
 										PlayerPrefs.SetInt("TypeGun", 1);
@@ -600,11 +562,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect1, this.TextureLevelBlocked);
 								}
-								bool flag39 = PlayerPrefs.GetInt("MaxLevel") >= 31;
-								if (flag39)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 31)
 								{
-									bool flag40 = GUI.Button(this.imgLevelRect2, this.TextureLevel11);
-									if (flag40)
+									if (GUI.Button(this.imgLevelRect2, this.TextureLevel11))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -615,11 +575,9 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect2, this.TextureLevelBlocked);
 								}
-								bool flag41 = PlayerPrefs.GetInt("MaxLevel") >= 34;
-								if (flag41)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 34)
 								{
-									bool flag42 = GUI.Button(this.imgLevelRect3, this.TextureLevel12);
-									if (flag42)
+									if (GUI.Button(this.imgLevelRect3, this.TextureLevel12))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -636,11 +594,9 @@ public class GUI_Main_menu : MonoBehaviour
 							case 5:
 								GUI.Label(this.Text1, "Area 113");
 								GUI.Label(this.Text3, "Area 114");
-								bool flag43 = PlayerPrefs.GetInt("MaxLevel") >= 37;
-								if (flag43)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 37)
 								{
-									bool flag44 = GUI.Button(this.imgLevelRect1, this.TextureLevel13);
-									if (flag44)
+									if (GUI.Button(this.imgLevelRect1, this.TextureLevel13))
 									{
 										this.levelSelectMode = false;
 										this.waveSelectMode = true;
@@ -651,13 +607,11 @@ public class GUI_Main_menu : MonoBehaviour
 								{
 									GUI.Button(this.imgLevelRect1, this.TextureLevelBlocked);
 								}
-								bool flag45 = PlayerPrefs.GetInt("MaxLevel") >= 40;
-								if (flag45)
+								if (PlayerPrefs.GetInt("MaxLevel") >= 40)
 								{
 									// As with the first slot on page 4, this one loads Fitting
 									// directly with NextLevel 40.
-									bool flag46 = GUI.Button(this.imgLevelRect3, this.TextureLevel14);
-									if (flag46)
+									if (GUI.Button(this.imgLevelRect3, this.TextureLevel14))
 									{
 										PlayerPrefs.SetInt("TempXP", 0);
 										PlayerPrefs.SetInt("TypeGun", 1);
@@ -675,35 +629,30 @@ public class GUI_Main_menu : MonoBehaviour
 							}
 							// The left arrow exists only above page 1; && short-circuits, so no
 							// button is drawn on page 1.
-							bool flag47 = this.SelectLevel > 1 && GUI.Button(this.LeftLevelRect, "<");
-							if (flag47)
+							if (this.SelectLevel > 1 && GUI.Button(this.LeftLevelRect, "<"))
 							{
 								this.SelectLevel--;
 							}
 							// The right arrow shows while the page number is at most MaxLevel/9 in
 							// integer division. With MaxLevel 10 that limit is 1, so page 1 gets
 							// an arrow to page 2, whose first area needs 10, and page 2 gets none.
-							bool flag48 = this.SelectLevel <= PlayerPrefs.GetInt("MaxLevel") / 3 / 3 && GUI.Button(this.RightLevelRect, ">");
-							if (flag48)
+							if (this.SelectLevel <= PlayerPrefs.GetInt("MaxLevel") / 3 / 3 && GUI.Button(this.RightLevelRect, ">"))
 							{
 								this.SelectLevel++;
 							}
-							bool flag49 = GUI.Button(this.quitRect, "Return");
-							if (flag49)
+							if (GUI.Button(this.quitRect, "Return"))
 							{
 								this.levelSelectMode = false;
 							}
 							// Swipe paging: the press stores pointer x, and flag_mouse_down stops
 							// a press or release from being handled twice when OnGUI runs more
 							// than once in a frame.
-							bool flag50 = Input.GetMouseButtonDown(0) && this.flag_mouse_down == 0;
-							if (flag50)
+							if (Input.GetMouseButtonDown(0) && this.flag_mouse_down == 0)
 							{
 								this.Coord.x = Input.mousePosition.x;
 								this.flag_mouse_down = 1;
 							}
-							bool flag51 = Input.GetMouseButtonUp(0) && this.flag_mouse_down == 1;
-							if (flag51)
+							if (Input.GetMouseButtonUp(0) && this.flag_mouse_down == 1)
 							{
 								// Coord.x becomes press minus release; a move of more than a tenth
 								// of the width turns the page, within the same limits as the
@@ -711,13 +660,11 @@ public class GUI_Main_menu : MonoBehaviour
 								// 350 gives +150 > 80, the next page, while releasing at 600 gives
 								// -100 < -80, the previous page.
 								this.Coord.x = this.Coord.x - Input.mousePosition.x;
-								bool flag52 = this.Coord.x >= (float)(-(float)(Screen.width / 10)) || this.SelectLevel <= 1;
-								if (!flag52)
+								if (this.Coord.x < -(Screen.width / 10) && this.SelectLevel > 1)
 								{
 									this.SelectLevel--;
 								}
-								bool flag53 = this.Coord.x <= (float)(Screen.width / 10) || this.SelectLevel > PlayerPrefs.GetInt("MaxLevel") / 3 / 3;
-								if (!flag53)
+								if (this.Coord.x > Screen.width / 10 && this.SelectLevel <= PlayerPrefs.GetInt("MaxLevel") / 3 / 3)
 								{
 									this.SelectLevel++;
 								}
@@ -726,31 +673,29 @@ public class GUI_Main_menu : MonoBehaviour
 						}
 						else
 						{
-							bool flag55 = this.waveSelectMode;
-							if (flag55)
+							if (this.waveSelectMode)
 							{
 								// Three stacked wave buttons, a 4.5th of the width wide and
 								// centred, at one to three fifths of the height, with Return at
 								// four fifths.
-								this.imgLevelRect1.width = (float)Screen.width / 4.5f;
-								this.imgLevelRect2.width = (float)Screen.width / 4.5f;
-								this.imgLevelRect3.width = (float)Screen.width / 4.5f;
-								this.imgLevelRect1.height = (float)(Screen.height / 11);
-								this.imgLevelRect2.height = (float)(Screen.height / 11);
-								this.imgLevelRect3.height = (float)(Screen.height / 11);
-								this.imgLevelRect1.x = (float)Screen.width / 2f - this.imgLevelRect1.width / 2f;
-								this.imgLevelRect2.x = (float)Screen.width / 2f - this.imgLevelRect1.width / 2f;
-								this.imgLevelRect3.x = (float)Screen.width / 2f - this.imgLevelRect1.width / 2f;
-								this.quitRect.x = (float)Screen.width / 2f - this.quitRect.width / 2f;
-								this.imgLevelRect1.y = (float)(Screen.height / 5 * 1);
-								this.imgLevelRect2.y = (float)(Screen.height / 5 * 2);
-								this.imgLevelRect3.y = (float)(Screen.height / 5 * 3);
-								this.quitRect.y = (float)(Screen.height / 5 * 4);
+								this.imgLevelRect1.width = Screen.width / 4.5f;
+								this.imgLevelRect2.width = Screen.width / 4.5f;
+								this.imgLevelRect3.width = Screen.width / 4.5f;
+								this.imgLevelRect1.height = Screen.height / 11;
+								this.imgLevelRect2.height = Screen.height / 11;
+								this.imgLevelRect3.height = Screen.height / 11;
+								this.imgLevelRect1.x = Screen.width / 2f - this.imgLevelRect1.width / 2f;
+								this.imgLevelRect2.x = Screen.width / 2f - this.imgLevelRect1.width / 2f;
+								this.imgLevelRect3.x = Screen.width / 2f - this.imgLevelRect1.width / 2f;
+								this.quitRect.x = Screen.width / 2f - this.quitRect.width / 2f;
+								this.imgLevelRect1.y = Screen.height / 5 * 1;
+								this.imgLevelRect2.y = Screen.height / 5 * 2;
+								this.imgLevelRect3.y = Screen.height / 5 * 3;
+								this.quitRect.y = Screen.height / 5 * 4;
 								// SelectLevel now holds an area index, so its waves are index*3+1
 								// to +3; area index 4 offers waves 13, 14 and 15. A wave's button
 								// is left out, not disabled, while MaxLevel is below its number.
-								bool flag56 = PlayerPrefs.GetInt("MaxLevel") >= this.SelectLevel * 3 + 1 && GUI.Button(this.imgLevelRect1, "Wave " + (this.SelectLevel * 3 + 1));
-								if (flag56)
+								if (PlayerPrefs.GetInt("MaxLevel") >= this.SelectLevel * 3 + 1 && GUI.Button(this.imgLevelRect1, "Wave " + (this.SelectLevel * 3 + 1)))
 								{
 									// Before Fitting loads, the temporary XP and weapon keys are
 									// reset and NextLevel names the chosen wave; the two buttons
@@ -762,8 +707,7 @@ public class GUI_Main_menu : MonoBehaviour
 									PlayerPrefs.SetInt("NextLevel", this.SelectLevel * 3 + 1);
 									Application.LoadLevel("Fitting");
 								}
-								bool flag57 = PlayerPrefs.GetInt("MaxLevel") >= this.SelectLevel * 3 + 2 && GUI.Button(this.imgLevelRect2, "Wave " + (this.SelectLevel * 3 + 2));
-								if (flag57)
+								if (PlayerPrefs.GetInt("MaxLevel") >= this.SelectLevel * 3 + 2 && GUI.Button(this.imgLevelRect2, "Wave " + (this.SelectLevel * 3 + 2)))
 								{
 									PlayerPrefs.SetInt("TempXP", 0);
 									PlayerPrefs.SetInt("TypeGun", 1);
@@ -772,8 +716,7 @@ public class GUI_Main_menu : MonoBehaviour
 									PlayerPrefs.SetInt("NextLevel", this.SelectLevel * 3 + 2);
 									Application.LoadLevel("Fitting");
 								}
-								bool flag58 = PlayerPrefs.GetInt("MaxLevel") >= this.SelectLevel * 3 + 3 && GUI.Button(this.imgLevelRect3, "Wave " + (this.SelectLevel * 3 + 3));
-								if (flag58)
+								if (PlayerPrefs.GetInt("MaxLevel") >= this.SelectLevel * 3 + 3 && GUI.Button(this.imgLevelRect3, "Wave " + (this.SelectLevel * 3 + 3)))
 								{
 									PlayerPrefs.SetInt("TempXP", 0);
 									PlayerPrefs.SetInt("TypeGun", 1);
@@ -784,8 +727,7 @@ public class GUI_Main_menu : MonoBehaviour
 								}
 								// Return goes to the top menu rather than to area select;
 								// SelectLevel keeps the area index until Continue recomputes it.
-								bool flag59 = GUI.Button(this.quitRect, "Return");
-								if (flag59)
+								if (GUI.Button(this.quitRect, "Return"))
 								{
 									this.waveSelectMode = false;
 								}
@@ -796,29 +738,27 @@ public class GUI_Main_menu : MonoBehaviour
 								// the width in, and one size, a quarter of the width by an
 								// eleventh of the height, centred on one to four fifths of the
 								// height.
-								this.newGameRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.newGameRect.y = (float)Screen.height / 5f * 1f - this.newGameRect.height / 2f;
-								this.newGameRect.height = (float)(Screen.height / 11);
-								this.newGameRect.width = (float)(Screen.width / 4);
-								this.playGameRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.playGameRect.y = (float)Screen.height / 5f * 2f - this.newGameRect.height / 2f;
-								this.playGameRect.height = (float)(Screen.height / 11);
-								this.playGameRect.width = (float)(Screen.width / 4);
-								this.optionsRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.optionsRect.y = (float)Screen.height / 5f * 3f - this.newGameRect.height / 2f;
-								this.optionsRect.height = (float)(Screen.height / 11);
-								this.optionsRect.width = (float)(Screen.width / 4);
-								this.quitRect.x = (float)(Screen.width / 2 - Screen.width / 3);
-								this.quitRect.y = (float)Screen.height / 5f * 4f - this.newGameRect.height / 2f;
-								this.quitRect.height = (float)(Screen.height / 11);
-								this.quitRect.width = (float)(Screen.width / 4);
-								bool flag60 = GUI.Button(this.newGameRect, "New game");
-								if (flag60)
+								this.newGameRect.x = Screen.width / 2 - Screen.width / 3;
+								this.newGameRect.y = Screen.height / 5f * 1f - this.newGameRect.height / 2f;
+								this.newGameRect.height = Screen.height / 11;
+								this.newGameRect.width = Screen.width / 4;
+								this.playGameRect.x = Screen.width / 2 - Screen.width / 3;
+								this.playGameRect.y = Screen.height / 5f * 2f - this.newGameRect.height / 2f;
+								this.playGameRect.height = Screen.height / 11;
+								this.playGameRect.width = Screen.width / 4;
+								this.optionsRect.x = Screen.width / 2 - Screen.width / 3;
+								this.optionsRect.y = Screen.height / 5f * 3f - this.newGameRect.height / 2f;
+								this.optionsRect.height = Screen.height / 11;
+								this.optionsRect.width = Screen.width / 4;
+								this.quitRect.x = Screen.width / 2 - Screen.width / 3;
+								this.quitRect.y = Screen.height / 5f * 4f - this.newGameRect.height / 2f;
+								this.quitRect.height = Screen.height / 11;
+								this.quitRect.width = Screen.width / 4;
+								if (GUI.Button(this.newGameRect, "New game"))
 								{
 									this.newGameMode = true;
 								}
-								bool flag61 = GUI.Button(this.playGameRect, "Continue");
-								if (flag61)
+								if (GUI.Button(this.playGameRect, "Continue"))
 								{
 									// Opens the page that holds the highest unlocked area:
 									// (MaxLevel-1)/9+1 in integer division, so MaxLevel 1 to 9
@@ -826,13 +766,11 @@ public class GUI_Main_menu : MonoBehaviour
 									this.SelectLevel = (PlayerPrefs.GetInt("MaxLevel") - 1) / 3 / 3 + 1;
 									this.levelSelectMode = true;
 								}
-								bool flag62 = GUI.Button(this.optionsRect, "Options");
-								if (flag62)
+								if (GUI.Button(this.optionsRect, "Options"))
 								{
 									// Syncs the checkbox from the saved key before options opens;
 									// a missing key reads as 0, so vibration starts switched on.
-									bool flag63 = PlayerPrefs.GetInt("Vibra_off") != 1;
-									if (flag63)
+									if (PlayerPrefs.GetInt("Vibra_off") != 1)
 									{
 										this.toggleTxt = true;
 									}
@@ -842,8 +780,7 @@ public class GUI_Main_menu : MonoBehaviour
 									}
 									this.optionsMode = true;
 								}
-								bool flag64 = GUI.Button(this.quitRect, "Quit");
-								if (flag64)
+								if (GUI.Button(this.quitRect, "Quit"))
 								{
 									// Quit only switches to the exit screen, which decides on the
 									// next call whether to quit at once or ask for a rating.
