@@ -141,23 +141,23 @@ public class GUI_Game : MonoBehaviour
 		/// </summary>
 		public virtual void Start()
 		{
-			TopLeftBorderRect.width = Screen.width / (float)1.5;
-			TopLeftBorderRect.height = Screen.height / (float)1.5;
+			TopLeftBorderRect.width = Screen.width / 1.5f;
+			TopLeftBorderRect.height = Screen.height / 1.5f;
 			TopLeftBorderRect.x = 0;
 			TopLeftBorderRect.y = 0;
 
-			TopRightBorderRect.width = Screen.width / (float)1.4;
-			TopRightBorderRect.height = Screen.height / (float)1.4;
+			TopRightBorderRect.width = Screen.width / 1.4f;
+			TopRightBorderRect.height = Screen.height / 1.4f;
 			TopRightBorderRect.x = Screen.width - TopRightBorderRect.width;
 			TopRightBorderRect.y = 0;
 
-			BotLeftBorderRect.width = Screen.width / (float)1.8;
-			BotLeftBorderRect.height = Screen.height / (float)1.8;
+			BotLeftBorderRect.width = Screen.width / 1.8f;
+			BotLeftBorderRect.height = Screen.height / 1.8f;
 			BotLeftBorderRect.x = 0;
 			BotLeftBorderRect.y = Screen.height - BotLeftBorderRect.height;
 
-			BotRightBorderRect.width = Screen.width / (float)1.35;
-			BotRightBorderRect.height = Screen.height / (float)1.35;
+			BotRightBorderRect.width = Screen.width / 1.35f;
+			BotRightBorderRect.height = Screen.height / 1.35f;
 			BotRightBorderRect.x = Screen.width - BotRightBorderRect.width;
 			BotRightBorderRect.y = Screen.height - BotRightBorderRect.height;
 			
@@ -166,18 +166,18 @@ public class GUI_Game : MonoBehaviour
 			SpeedRect.height = (Screen.height / 20);
 			SpeedRect.width = SpeedRect.height * 8;
 			
-			SpeedRect.x = Screen.width * (float)0.95 - SpeedRect.width;
+			SpeedRect.x = Screen.width * 0.95f - SpeedRect.width;
 			SpeedRect.y = Screen.height * 0.05f;
 			
 			SpeedIndRect.height = SpeedRect.height;
 			// The needle is one fortieth of the gauge width.
-			SpeedIndRect.width = SpeedRect.width / (float)40;
+			SpeedIndRect.width = SpeedRect.width / 40f;
 
-			TurboBgRect.height = Screen.height / (float)4.6;
+			TurboBgRect.height = Screen.height / 4.6f;
 			TurboBgRect.width = TurboBgRect.height;
 
-			TurboBgRect.x = Screen.width * (float)0.96 - TurboBgRect.width;
-			TurboBgRect.y = Screen.height * (float)0.96 - TurboBgRect.height;
+			TurboBgRect.x = Screen.width * 0.96f - TurboBgRect.width;
+			TurboBgRect.y = Screen.height * 0.96f - TurboBgRect.height;
 
 			// Slot 0 sits at 73% of the screen height and each following slot is 5% higher. On a
 			// 1080-high screen slot 0 has height 36 and y 752.4, and slot 9 has y 266.4. All slots
@@ -187,8 +187,8 @@ public class GUI_Game : MonoBehaviour
 				TurboRect[i].height = Screen.height / 30;
 				TurboRect[i].width = TurboRect[i].height / 3;
 
-				TurboRect[i].x = TurboBgRect.x + TurboBgRect.width * (float)0.86;
-				TurboRect[i].y = Screen.height * ((float)0.73 - i * (float)0.05) - TurboRect[i].height;
+				TurboRect[i].x = TurboBgRect.x + TurboBgRect.width * 0.86f;
+				TurboRect[i].y = Screen.height * (0.73f - i * 0.05f) - TurboRect[i].height;
 			}
 
 
@@ -197,26 +197,26 @@ public class GUI_Game : MonoBehaviour
 			WeaponLevel1.height = Screen.height / 30;
 			WeaponLevel1.width = WeaponLevel1.height;
 
-			WeaponLevel1.x = Screen.width * (float)0.03;
-			WeaponLevel1.y = Screen.height * (float)0.94 - WeaponLevel1.height * 1f;
+			WeaponLevel1.x = Screen.width * 0.03f;
+			WeaponLevel1.y = Screen.height * 0.94f - WeaponLevel1.height * 1f;
 
 			WeaponLevel2.height = WeaponLevel1.height;
 			WeaponLevel2.width = WeaponLevel1.width;
 
 			WeaponLevel2.x = WeaponLevel1.x;
-			WeaponLevel2.y = Screen.height * (float)0.94 - WeaponLevel1.height * 2f;
+			WeaponLevel2.y = Screen.height * 0.94f - WeaponLevel1.height * 2f;
 
 			WeaponLevel3.height = WeaponLevel1.height;
 			WeaponLevel3.width = WeaponLevel1.width;
 
 			WeaponLevel3.x = WeaponLevel1.x;
-			WeaponLevel3.y = Screen.height * (float)0.94 - WeaponLevel1.height * 3f;
+			WeaponLevel3.y = Screen.height * 0.94f - WeaponLevel1.height * 3f;
 
 			WeaponLevel4.height = WeaponLevel1.height;
 			WeaponLevel4.width = WeaponLevel1.width;
 
 			WeaponLevel4.x = WeaponLevel1.x;
-			WeaponLevel4.y = Screen.height * (float)0.94 - WeaponLevel1.height * 4f;
+			WeaponLevel4.y = Screen.height * 0.94f - WeaponLevel1.height * 4f;
 
 
 			XPRect.height = (Screen.height / 20);
@@ -224,27 +224,27 @@ public class GUI_Game : MonoBehaviour
 			// the speed gauge must be sized before them.
 			XPRect.width = SpeedRect.height * 8;
 
-			XPRect.x = Screen.width * (float)0.03;
-			XPRect.y = Screen.height * (float)0.04;
+			XPRect.x = Screen.width * 0.03f;
+			XPRect.y = Screen.height * 0.04f;
 			
 			LastXPRect.height = (Screen.height / 18);
 			LastXPRect.width = SpeedRect.height * 8;
 
-			LastXPRect.x = Screen.width * (float)0.15;
-			LastXPRect.y = Screen.height * (float)0.04;
+			LastXPRect.x = Screen.width * 0.15f;
+			LastXPRect.y = Screen.height * 0.04f;
 			
 			
 			WeaponTypeRect.height = (Screen.height / 20);
 			WeaponTypeRect.width = WeaponTypeRect.height * 4;
 
-			WeaponTypeRect.x = Screen.width * (float)0.07;
-			WeaponTypeRect.y = Screen.height * (float)0.94 - WeaponTypeRect.height;
+			WeaponTypeRect.x = Screen.width * 0.07f;
+			WeaponTypeRect.y = Screen.height * 0.94f - WeaponTypeRect.height;
 			
 			WeaponLeftRect.height = (Screen.height / 18);
 			WeaponLeftRect.width = SpeedRect.height * 8;
 
-			WeaponLeftRect.x = Screen.width * (float)0.25;
-			WeaponLeftRect.y = Screen.height * (float)0.94 - WeaponLeftRect.height;
+			WeaponLeftRect.x = Screen.width * 0.25f;
+			WeaponLeftRect.y = Screen.height * 0.94f - WeaponLeftRect.height;
 		}
 
 		/// <summary>
@@ -266,8 +266,8 @@ public class GUI_Game : MonoBehaviour
 			// The needle's x is the gauge's left edge plus a fraction of its width. At speed 0
 			// that fraction is 0.47 and it rises with forward speed. Negative speed uses a
 			// separate base of 0.371 and adds the absolute speed divided by 505.
-			if(script_move_control.speed >= 0) SpeedIndRect.x = Screen.width * (float)0.95 - SpeedRect.width + SpeedRect.width * (0.47f + script_move_control.speed/1127.659f);
-			else SpeedIndRect.x = Screen.width * (float)0.95 - SpeedRect.width + SpeedRect.width * (0.371f + script_move_control.speed * -1 / 505);
+			if(script_move_control.speed >= 0) SpeedIndRect.x = Screen.width * 0.95f - SpeedRect.width + SpeedRect.width * (0.47f + script_move_control.speed/1127.659f);
+			else SpeedIndRect.x = Screen.width * 0.95f - SpeedRect.width + SpeedRect.width * (0.371f + script_move_control.speed * -1 / 505);
 
 			SpeedIndRect.y = SpeedRect.y;
 			
@@ -428,7 +428,7 @@ public class GUI_Game : MonoBehaviour
 				script_game_control.zomb_killed + "\n" +
 				script_game_control.zomb_crushed + "\n" +
 				accuracy + "%" + "\n"
-				+ Math.Floor((float)Time_Game / 60) + ":" + Math.Floor((float)Time_Game % 60) + "\n"
+				+ Math.Floor(Time_Game / 60) + ":" + Math.Floor(Time_Game % 60) + "\n"
 				+ ScoreFinal + "\n" ,
 				TableText);
 				

@@ -37,58 +37,48 @@ public class GUI_Tutorial : MonoBehaviour
 	{
 		// A square 90% of the screen width, centred on the screen; a 720x1280 screen gives 648x648
 		// at (36, 316).
-		this.InfoRect.width = (float)Screen.width * 0.9f;
+		this.InfoRect.width = Screen.width * 0.9f;
 		this.InfoRect.height = this.InfoRect.width;
-		this.InfoRect.x = (float)Screen.width / 2f - this.InfoRect.width / 2f;
-		this.InfoRect.y = (float)Screen.height / 2f - this.InfoRect.height / 2f;
+		this.InfoRect.x = Screen.width / 2f - this.InfoRect.width / 2f;
+		this.InfoRect.y = Screen.height / 2f - this.InfoRect.height / 2f;
 	}
 
 	private void OnGUI()
 	{
 		// Hints show only during the first 5 seconds, for level 1 waves 1 to 3 and level 2 waves 1
 		// and 2.
-		bool flag = (double)this.Time_Game < 5.0;
-		if (flag)
+		if (this.Time_Game < 5f)
 		{
-			bool flag2 = this.script_game_control.Level == 1;
-			if (flag2)
+			if (this.script_game_control.Level == 1)
 			{
-				int wave = this.script_game_control.Wave;
-				bool flag3 = wave == 1;
-				if (flag3)
+				if (this.script_game_control.Wave == 1)
 				{
 					GUI.DrawTexture(this.InfoRect, this.TextureInfo1);
 				}
 				else
 				{
-					bool flag4 = wave == 2;
-					if (flag4)
+					if (this.script_game_control.Wave == 2)
 					{
 						GUI.DrawTexture(this.InfoRect, this.TextureInfo2);
 					}
 					else
 					{
-						bool flag5 = wave == 3;
-						if (flag5)
+						if (this.script_game_control.Wave == 3)
 						{
 							GUI.DrawTexture(this.InfoRect, this.TextureInfo3);
 						}
 					}
 				}
 			}
-			bool flag6 = this.script_game_control.Level == 2;
-			if (flag6)
+			if (this.script_game_control.Level == 2)
 			{
-				int wave2 = this.script_game_control.Wave;
-				bool flag7 = wave2 == 1;
-				if (flag7)
+				if (this.script_game_control.Wave == 1)
 				{
 					GUI.DrawTexture(this.InfoRect, this.TextureInfo4);
 				}
 				else
 				{
-					bool flag8 = wave2 == 2;
-					if (flag8)
+					if (this.script_game_control.Wave == 2)
 					{
 						GUI.DrawTexture(this.InfoRect, this.TextureInfo5);
 					}
@@ -97,8 +87,7 @@ public class GUI_Tutorial : MonoBehaviour
 		}
 		// After 4 seconds the warning shows whenever speed is below 360; between 4 and 5 seconds
 		// it is drawn after any hint, and so on top of it.
-		bool flag9 = (double)this.Time_Game > 4.0 && !((double)this.script_move_control.speed >= 360.0);
-		if (flag9)
+		if (this.Time_Game > 4f && this.script_move_control.speed < 360f)
 		{
 			GUI.DrawTexture(this.InfoRect, this.TextureAlarm);
 		}
@@ -107,8 +96,7 @@ public class GUI_Tutorial : MonoBehaviour
 	public void Update()
 	{
 		// The clock pauses while endWave is true.
-		bool flag = !this.script_game_control.endWave;
-		if (flag)
+		if (!this.script_game_control.endWave)
 		{
 			this.Time_Game += Time.deltaTime;
 		}
