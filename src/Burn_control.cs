@@ -84,10 +84,9 @@ public class Burn_control : MonoBehaviour{
 		if (heal < 1 && flag_dead == 0){
 			script_control.zomb_killed = script_control.zomb_killed + 1;
 			script_control.new_score(10);
-			float temp = transform.position.y - 1;
-			Vector3 vector3_temp = transform.position;
-			vector3_temp.y = temp;
-			transform.position = vector3_temp;
+			Vector3 pos = transform.position;
+			pos.y = pos.y - 1;
+			transform.position = pos;
 			script_bonus.NewBonus(transform.position);
 			Dead(0);
 		}
@@ -101,10 +100,9 @@ public class Burn_control : MonoBehaviour{
 			script_control.new_score(10);
 		}
 		flag_dead = 1;
-		float temp = transform.position.y - 1;
-		Vector3 vector3_temp = transform.position;
-		vector3_temp.y = temp;
-		transform.position = vector3_temp;
+		Vector3 pos = transform.position;
+		pos.y = pos.y - 1;
+		transform.position = pos;
 		Instantiate(boom_prefab, transform.position, transform.rotation);
 		Destroy(gameObject);
 	

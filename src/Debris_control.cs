@@ -6,10 +6,9 @@ public class Debris_control : MonoBehaviour{
 	private Vector3 blood_pos;
 	void Start(){
 		hit_control = (Hit_control)GameObject.Find("ScriptControl").GetComponent("Hit_control");
-		float temp = transform.position.y + 1;
-		Vector3 vector3_temp = transform.position;
-		vector3_temp.y = temp;
-		transform.position = vector3_temp;
+		Vector3 pos = transform.position;
+		pos.y = pos.y + 1;
+		transform.position = pos;
 	}
 	void FixedUpdate(){
         transform.Translate(0, 0, Time.fixedDeltaTime * 2000);

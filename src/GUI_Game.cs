@@ -254,7 +254,6 @@ public class GUI_Game : MonoBehaviour
 		/// </summary>
 		public virtual void OnGUI()
 		{
-		bool t = true;
 
 			GUI.skin = customSkin;
 			
@@ -324,7 +323,7 @@ public class GUI_Game : MonoBehaviour
 			GUI.Label(WeaponLeftRect, WeaponCountLeft.ToString(), TotalScore);
 			
 			
-			if(script_game_control.dead == t)
+			if(script_game_control.dead == true)
 			{
 				// DeadRect is a centred square half the screen width across.
 				DeadRect.width = Screen.width * 0.5f;
@@ -358,7 +357,7 @@ public class GUI_Game : MonoBehaviour
 				if(GUI.Button(RectRestart, "Restart")) {Time.timeScale = 1; Application.LoadLevel("Level1");}
 			}
 			
-			if(script_game_control.endWave == t)
+			if(script_game_control.endWave == true)
 			{
 				// Starts the score drain in Update; this is set again on every GUI event while the
 				// wave-end state holds.
@@ -366,7 +365,7 @@ public class GUI_Game : MonoBehaviour
 				
 				// Runs once per summary: it keeps TempXP for display, adds it into TotalXP, then
 				// zeroes TempXP and WeaponXP.
-				if(fl_endWave == t)
+				if(fl_endWave == true)
 				{
 					ScoreFinal = PlayerPrefs.GetInt("TempXP");
 					PlayerPrefs.SetInt("TotalXP", PlayerPrefs.GetInt("TotalXP") + PlayerPrefs.GetInt("TempXP"));
@@ -651,7 +650,7 @@ public class GUI_Game : MonoBehaviour
 			
 			// The pause dialog is suppressed while the summary shows; Ready clears pause and
 			// restores normal time scale.
-			if(script_game_control.pause == t && script_game_control.endWave == false)
+			if(script_game_control.pause == true && script_game_control.endWave == false)
 			{
 				Rect PauseRect = new Rect();
 				
@@ -677,9 +676,9 @@ public class GUI_Game : MonoBehaviour
 			
 			// The banner appears only once a level-up has been flagged and the score drain has
 			// finished.
-			if(flag_new_ball_level == t)
+			if(flag_new_ball_level == true)
 			{
-				if(flag_ok == t)
+				if(flag_ok == true)
 				{					
 					Rect New_Level = new Rect();
 					
@@ -699,7 +698,6 @@ public class GUI_Game : MonoBehaviour
 		/// </summary>
 		public virtual void Update()
 		{
-			bool a = true;
 			
 			// Play time stops once the wave ends, which freezes the time shown in the summary.
 			if(script_game_control.endWave == false) Time_Game += Time.deltaTime;
@@ -707,15 +705,15 @@ public class GUI_Game : MonoBehaviour
 			// The timer runs only while the banner is visible, and sets flag_window once
 			// taim_new_level drops below zero, about three seconds later.
 			if(taim_new_level > 0)
-			if(flag_new_ball_level == a)
-			if(flag_ok == a)
+			if(flag_new_ball_level == true)
+			if(flag_ok == true)
 			{
 				taim_new_level -= Time.deltaTime;
 				if(taim_new_level < 0)
 					flag_window = true;
 			}
 			
-			if(score == a)
+			if(score == true)
 			{
 				if(taim_delay > 0) taim_delay -= Time.deltaTime;
 				// The while body always returns, so at most one step runs per Update. Each step

@@ -245,10 +245,9 @@ public class Game_control : MonoBehaviour{
 						PlayerPrefs.SetInt("MaxLevel", PlayerPrefs.GetInt("NextLevel"));
 					PlayerPrefs.SetInt("TempXP", total_score[0]);
 					endWave = true;
-			        float temp = 95;
-			        Vector3 vector3_temp = gameObject.transform.position;
-			        vector3_temp.x = temp;
-			 		gameObject.transform.position = vector3_temp;
+			        Vector3 pos = gameObject.transform.position;
+			        pos.x = 95;
+			 		gameObject.transform.position = pos;
 			 		script_move.audio.clip = YouWon;
 					script_move.audio.loop = false;
 					script_move.audio.Play();
