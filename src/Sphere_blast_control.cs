@@ -59,10 +59,9 @@ public class Sphere_blast_control : MonoBehaviour {
 
 	
 		
-		bool one=true;
 		// Dying because the boss was killed uses plan 0, so it gives no kill count, score or
 		// bonus. The rest of this step still runs on the object being destroyed.
-		if(script_control.boss_killed==one)Dead(0);	
+		if(script_control.boss_killed==true)Dead(0);	
 			// Counts down the flash started in Hit and puts the normal texture back once the timer
 			// reaches zero.
 			if(time_after_hit>0)

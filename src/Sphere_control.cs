@@ -61,11 +61,10 @@ public class Sphere_control : MonoBehaviour {
 
 	
 		
-		bool one=true;
-		if(script_control.boss_killed==one)Dead(0);	
+		if(script_control.boss_killed==true)Dead(0);	
 		// A blast sphere ignores freezes and keeps acting. Other spheres stop in the else branch
 		// below.
-		if(script_control.flag_freeze==0 || blast_sphere==one ) 
+		if(script_control.flag_freeze==0 || blast_sphere==true ) 
 			{
 			if(time_to_go>0)time_to_go-=Time.fixedDeltaTime;
 			if(renderer.material.mainTexture==FreezeTexture)renderer.material.mainTexture=NormalTexture;

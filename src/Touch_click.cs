@@ -4,7 +4,7 @@ using UnityEngine;
 public class Touch_click : MonoBehaviour
 {	
 	private Game_control script_control;
-	private	Move_control script;
+	private	Move_control script_move;
 	private New_bonus script_bonus;
 	private GameObject AudioBoom;
 	
@@ -122,7 +122,7 @@ public class Touch_click : MonoBehaviour
 		GUI_zomb_killed = GameObject.Find("Ball_Visual");
 		GUI_heal = GameObject.Find("Accelerometer_Y");
 		
-		script = (Move_control)GUI_zomb_killed.GetComponent("Move_control");
+		script_move = (Move_control)GUI_zomb_killed.GetComponent("Move_control");
 		GO_ScriptControl = GameObject.Find("ScriptControl");
 		script_control = (Game_control)GO_ScriptControl.GetComponent("Game_control");
 		script_bonus = (New_bonus)GameObject.Find("ScriptControl").GetComponent("New_bonus");
@@ -142,12 +142,12 @@ public class Touch_click : MonoBehaviour
 			time_speed += Time.deltaTime;
 		
 		// буст скорости
-			if(time_speed > 0.5f && script.speed < 530)
+			if(time_speed > 0.5f && script_move.speed < 530)
 			{
-				script.speed += 8;
-				if(script.speed > 360) script.speed += 35;
-				if(script.speed > 530) script.speed = 530;
-				if(script.fl_slow_area == true && script.speed > 330) script.speed = 330;
+				script_move.speed += 8;
+				if(script_move.speed > 360) script_move.speed += 35;
+				if(script_move.speed > 530) script_move.speed = 530;
+				if(script_move.fl_slow_area == true && script_move.speed > 330) script_move.speed = 330;
 				time_speed = 0;
 			}
 		
@@ -672,7 +672,7 @@ public class Touch_click : MonoBehaviour
 				audio.Play();
 			}
 			
-			if(script.speed < 0)
+			if(script_move.speed < 0)
 			{
 				script_control.dead = true;
 				pos_dead = script_control.gameObject.transform.position;
@@ -683,19 +683,19 @@ public class Touch_click : MonoBehaviour
 			
 			if(script_control.flag_turbo == 0) 
 			{
-				if(other.gameObject.name == "Big_Zomb(Clone)") script.speed = script.speed - 150;
-				else if(other.gameObject.name == "Sphere_blast(Clone)") script.speed = script.speed - 200;
+				if(other.gameObject.name == "Big_Zomb(Clone)") script_move.speed = script_move.speed - 150;
+				else if(other.gameObject.name == "Sphere_blast(Clone)") script_move.speed = script_move.speed - 200;
 				else if((other.gameObject.name == "SecondZomb(Clone)" || 
 				other.gameObject.name == "SecondZomb_NoScore(Clone)") && 
-				PlayerPrefs.GetInt("Bonus1") != 7 && PlayerPrefs.GetInt("Bonus2") != 7 && PlayerPrefs.GetInt("Bonus3") != 7) script.speed = script.speed - 50;
+				PlayerPrefs.GetInt("Bonus1") != 7 && PlayerPrefs.GetInt("Bonus2") != 7 && PlayerPrefs.GetInt("Bonus3") != 7) script_move.speed = script_move.speed - 50;
 				else if(other.gameObject.name != "SecondZomb(Clone)" && 
-				other.gameObject.name != "SecondZomb_NoScore(Clone)") script.speed = script.speed - 50;
+				other.gameObject.name != "SecondZomb_NoScore(Clone)") script_move.speed = script_move.speed - 50;
 			}
 			
 			if(other.gameObject.name == "UFO_blast_emp_atack(Clone)")
 				Destroy(other.gameObject);
 			
-			if(script.speed < 360 && script_control.dead == false)
+			if(script_move.speed < 360 && script_control.dead == false)
 			{
 				if(vibration)
 				{
@@ -705,7 +705,7 @@ public class Touch_click : MonoBehaviour
 		}
 		else if(other.gameObject.name == "Zombie_Farm(Clone)" || other.gameObject.name == "Zombie_FarmSlow(Clone)")
 		{														  
-			if(script.speed < 0)
+			if(script_move.speed < 0)
 			{
 				script_control.dead = true;
 				pos_dead = script_control.gameObject.transform.position;
@@ -714,7 +714,7 @@ public class Touch_click : MonoBehaviour
 				Time.timeScale = 0.000001f;
 			}
 			
-			if(script_control.flag_turbo == 0) script.speed = script.speed - 50;
+			if(script_control.flag_turbo == 0) script_move.speed = script_move.speed - 50;
 			else script_control.flag_turbo = 0;
 			
 			if(vibration)
@@ -882,9 +882,9 @@ public class Touch_click : MonoBehaviour
 		}
 		else if(other.gameObject.name == "Box001" || other.gameObject.name == "Box113")
 		{
-			script.speed = script.speed - 200;
-			if(script.speed < -49) script.speed = -49;
-			script.fl_slow_area = true;
+			script_move.speed = script_move.speed - 200;
+			if(script_move.speed < -49) script_move.speed = -49;
+			script_move.fl_slow_area = true;
 		}
 	}
 	
@@ -892,9 +892,9 @@ public class Touch_click : MonoBehaviour
 	{
 		if(other.gameObject.name == "Box001" || other.gameObject.name == "Box113")
 		{
-			script.speed = script.speed + 200;
-			if(script.speed > 530) script.speed = 530;
-			script.fl_slow_area = false;
+			script_move.speed = script_move.speed + 200;
+			if(script_move.speed > 530) script_move.speed = 530;
+			script_move.fl_slow_area = false;
 		}
 	}
 	

@@ -61,9 +61,8 @@ public class UFO_blast_control : MonoBehaviour {
 
 	
 		
-		bool one=true;
 		// boss_killed removes it through plan 0, with no score, kill count or bonus.
-		if(script_control.boss_killed==one){Dead(0);return;}
+		if(script_control.boss_killed==true){Dead(0);return;}
 		if(script_control.flag_freeze==0 ) 
 			{
 			if(time_to_go>0)time_to_go-=Time.fixedDeltaTime;
