@@ -23,7 +23,7 @@ public class GUI_Fitting : MonoBehaviour
 	public int bonus_cur3;
 	public int bonus_max;
 	public int cur_bonus;
-	object name_engine;
+	string name_engine;
 	
 	public Texture LeftTexture;
 	public Texture RightTexture;
@@ -93,7 +93,7 @@ public class GUI_Fitting : MonoBehaviour
 		GUI.Label(RectText1, "XP " + total_game_score + "/" + ball_level_step[ball_level], Text);
 		else
 		GUI.Label(RectText1, "XP " + total_game_score, Text);
-		GUI.Label(new Rect(){width=Screen.width, height=Screen.height*0.3f, x=Screen.width*0.05f, y=Screen.height*0.15f}, "" + name_engine, Text);
+		GUI.Label(new Rect(){width=Screen.width, height=Screen.height*0.3f, x=Screen.width*0.05f, y=Screen.height*0.15f}, name_engine, Text);
 		
 		Rect RectButton1_left;
 		RectButton1_left = new Rect();
@@ -254,12 +254,12 @@ public class GUI_Fitting : MonoBehaviour
     public virtual string name_bonus(int bonus_cur)
     {
     	// Maps upgrade ids 1 to 8 to labels; any other id, including 0, yields null.
-    	return bonus_cur == 1? "add nitro" : bonus_cur == 2? "total freeze" : bonus_cur == 3? "more bonuses" : bonus_cur == 4? "long bonus" : bonus_cur == 5? "silver bullet" : bonus_cur == 6? "large = dead" : bonus_cur == 7? "no trifle" : bonus_cur == 8? "demolitions" : null as string;
+    	return bonus_cur == 1? "add nitro" : bonus_cur == 2? "total freeze" : bonus_cur == 3? "more bonuses" : bonus_cur == 4? "long bonus" : bonus_cur == 5? "silver bullet" : bonus_cur == 6? "large = dead" : bonus_cur == 7? "no trifle" : bonus_cur == 8? "demolitions" : null;
     }
     public virtual string desc_bonus(int bonus_cur)
     {
     	// Uses the same ids as name_bonus; 0 gives the selection prompt and unknown ids give null.
-    	return bonus_cur == 0? "select upgrades" : bonus_cur == 1? "Adds 2 barrels of nitro." : bonus_cur == 2? "All bonuses but arms are replaced by freezing." : bonus_cur == 3? "Twice as many bonuses!" : bonus_cur == 4? "Bonuses do not disappear." : bonus_cur == 5? "The first five zomb killed immediately." : bonus_cur == 6? "Double the damage big zombies." : bonus_cur == 7? "Small zombies do not cause damage." : bonus_cur == 8? "Bonus explosion appears more." : null as string;
+    	return bonus_cur == 0? "select upgrades" : bonus_cur == 1? "Adds 2 barrels of nitro." : bonus_cur == 2? "All bonuses but arms are replaced by freezing." : bonus_cur == 3? "Twice as many bonuses!" : bonus_cur == 4? "Bonuses do not disappear." : bonus_cur == 5? "The first five zomb killed immediately." : bonus_cur == 6? "Double the damage big zombies." : bonus_cur == 7? "Small zombies do not cause damage." : bonus_cur == 8? "Bonus explosion appears more." : null;
     }
 
     public virtual void next_bonus(int bonus_number)
