@@ -94,7 +94,7 @@ public class Big_Zomb_control : MonoBehaviour
 						this.rotation = Quaternion.LookRotation(this.relativePos);
 						this.time_to_recalc = UnityEngine.Random.Range(1, 4) + UnityEngine.Random.Range(0, 9) / 10f;
 					}
-					else if (!(this.distantion < 100f))
+					else if (this.distantion >= 100f)
 					{
 						this.virtual_position = this.ball.transform.position;
 						this.virtual_position.x += UnityEngine.Random.Range(-100, 100);

@@ -51,7 +51,7 @@ namespace Assets.Scripts
         {
             // Speed is capped at 360, so the 530 set in Start moves at 360 units per second.
             this.real_speed = this.speed;
-            if (!(this.real_speed <= 360f))
+            if (this.real_speed > 360f)
                 this.real_speed = 360f;
             // While Game_control reports the player dead, normal movement stops; the bump and
             // turbo branches use their own fixed speed of 800 and keep moving.
@@ -69,21 +69,21 @@ namespace Assets.Scripts
             {
                 // When the bump timer runs out, bump mode is cleared.
                 this.bump_time -= Time.deltaTime;
-                if (!(this.bump_time > 0f))
+                if (this.bump_time <= 0f)
                     this.bump_flag = 0;
             }
             // Example: an x tilt of 0.5 with calibration 0.1 gives 0.4, which the clamp below cuts
             // to 0.3.
             this.dir.z -= this.calibration_X;
-            if (!(this.dir.z >= -0.3f))
+            if (this.dir.z < -0.3f)
                 this.dir.z = -0.3f;
-            if (!(this.dir.z <= 0.3f))
+            if (this.dir.z > 0.3f)
                 this.dir.z = 0.3f;
-            if (!(this.dir.x >= -0.3f))
+            if (this.dir.x < -0.3f)
                 this.dir.x = -0.3f;
-            if (!(this.dir.x <= 0.3f))
+            if (this.dir.x > 0.3f)
                 this.dir.x = 0.3f;
-            if (!(this.dir.sqrMagnitude <= 1f))
+            if (this.dir.sqrMagnitude > 1f)
                 this.dir.Normalize();
             // Reverse controls flip both axes after clamping, so the range stays -0.3 to 0.3.
             if (this.script_control.flag_reverse_acc == 1)
@@ -128,11 +128,11 @@ namespace Assets.Scripts
                     // 800. Example: dir (0.1, 0, 0.2) gives kof_dir 2.5 and dir (0.25, 0, 0.5), so
                     // the ball moves 400 units per second along z.
                     this.dir_turbo = this.dir;
-                    if (!(this.dir_turbo.x >= 0f))
+                    if (this.dir_turbo.x < 0f)
                         this.dir_turbo.x *= -1f;
-                    if (!(this.dir_turbo.z >= 0f))
+                    if (this.dir_turbo.z < 0f)
                         this.dir_turbo.z *= -1f;
-                    if (!(this.dir_turbo.x <= this.dir_turbo.z))
+                    if (this.dir_turbo.x > this.dir_turbo.z)
                         this.kof_dir = 0.5f / this.dir_turbo.x;
                     else
                         this.kof_dir = 0.5f / this.dir_turbo.z;
@@ -142,9 +142,9 @@ namespace Assets.Scripts
             }
             // Outside the z range from -130 to 245 the camera stops following and stays where it
             // was.
-            if (this.ball.transform.position.z <= -130.0)
+            if (this.ball.transform.position.z <= -130f)
                 return;
-            if (this.ball.transform.position.z >= 245.0)
+            if (this.ball.transform.position.z >= 245f)
                 return;
             Vector3 position = Camera.mainCamera.transform.position;
             // Only the camera's z follows the ball; its x and y stay fixed.
