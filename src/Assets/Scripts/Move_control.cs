@@ -109,9 +109,9 @@ namespace Assets.Scripts
                 Quaternion rotation = this.transform.rotation;
                 rotation.x = 0f;
                 this.transform.rotation = rotation;
-                Quaternion rotation2 = this.transform.rotation;
-                rotation2.z = 0f;
-                this.transform.rotation = rotation2;
+                rotation = this.transform.rotation;
+                rotation.z = 0f;
+                this.transform.rotation = rotation;
                 if (this.script_control.flag_turbo == 0)
                 {
                     // Translate works in the ball's local space; the speed mod multiplies normal
